@@ -237,24 +237,33 @@ namespace ProgramatorII
             redirectProcess.Exited += new EventHandler(CapFlashExited);
             redirectProcess.OutputDataReceived += new DataReceivedEventHandler(GetCapFlashOutput);
 
-            if (redirectProcess.Start() != true)
+            try
             {
-                MessageBox.Show("Capflash uz bezi", "PVz");
+                if (redirectProcess.Start() != true)
+                {
+                    MessageBox.Show("Capflash uz bezi", "PVz");
+                }
+
+
+                redirectStreamWriter = redirectProcess.StandardInput;
+                redirectStreamReader = redirectProcess.StandardOutput;
+                redirectErrorStreamReader = redirectProcess.StandardError;
+
+
+
+                // The tool prints '>' as its first prompt once it is ready. This blocking read
+                // consumes that character before the reader threads start, so the first real answer
+                // does not end at the startup prompt.
+                if ((UInt16)redirectStreamReader.Read() == '>')
+                {
+                    capFlashRunning = true;
+                }
             }
-
-
-            redirectStreamWriter = redirectProcess.StandardInput;
-            redirectStreamReader = redirectProcess.StandardOutput;
-            redirectErrorStreamReader = redirectProcess.StandardError;
-
-
-
-            // The tool prints '>' as its first prompt once it is ready. This blocking read
-            // consumes that character before the reader threads start, so the first real answer
-            // does not end at the startup prompt.
-            if ((UInt16)redirectStreamReader.Read() == '>')
+            catch (Exception e)
             {
-                capFlashRunning = true;
+                // the console program is missing or cannot be started: no commands are sent
+                StackTrace st = new StackTrace(new StackFrame(true));
+                BugList.AddBugToFile(Settings.dataBugPath, st, true, true, "Capflash start - " + e.ToString());
             }
 
 

@@ -8,12 +8,19 @@ using System.Security.Cryptography;
 
 namespace ProgramatorII
 {
+	/// <summary>
+	/// Result codes of Login.LoadLicense.
+	/// </summary>
+	public enum StatusLicences { ok = 0 }
+
 	public class Login
 	{
 		public int licCountApplicationBuff = 0;
 		public int licAuthorizationBuff = 0;
 
 		private const int expirationDate = 90;
+
+		public static readonly byte[] keyPrefix = new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 }; // key prefix placeholder
 
 		public string licPathBuff = string.Empty;
 		public string licNameBuff = string.Empty;
@@ -57,7 +64,7 @@ namespace ProgramatorII
 			int lengthOfArray;
 			byte[] decoded_text;
 			byte[] cryptKeyArray = new byte[16];
-			byte[] header = new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 }; // key prefix placeholder
+			byte[] header = keyPrefix;
 			byte[] IV;
 
 			ClearBufferLicenceItems();

@@ -17,6 +17,11 @@ using System.Text;
 namespace ProgramatorII
 {
     /// <summary>
+    /// Status levels of AddTestStatus.
+    /// </summary>
+    public enum raport { ErrorProgress = 3 }
+
+    /// <summary>
     /// Collects the results of one test run and writes them as one XML report. Counters, timestamps
     /// and Info persist until ResetTestInformation.
     /// </summary>
@@ -128,7 +133,12 @@ namespace ProgramatorII
             CreateXMLReportFile(folderLocation, nameFile);
         }
 
-        public bool AddTestStatus(string info, int statusLevel)
+        public bool AddTestStatus(string info, raport statusLevel)
+        {
+            return AddTestStatus(info, (int)statusLevel);
+        }
+
+        public bool AddTestStatus(string info, int statusLevel = 0)
         {
             bool response = true;
 
