@@ -49,12 +49,20 @@ namespace ProgramatorII.Tests
         /// <summary>Creates MainForm as Program does and raises its Load, which starts the console.</summary>
         public static MainForm Start(string dataDir)
         {
+            MainForm mf = Create(dataDir);
+            Call(mf, "MainForm_Load", mf, EventArgs.Empty);
+            return mf;
+        }
+
+        /// <summary>Creates MainForm as Program does, with the data folder at dataDir.</summary>
+        public static MainForm Create(string dataDir)
+        {
             StartCloser();
+            Application.DoEvents();                     // takes a quit that an earlier Application.Exit left
             Messages.Clear();
             Settings.applicationPath = ProgramDir;     // CapFlashDriver takes the console path from it
             MainForm mf = new MainForm();
             SetPaths(dataDir);
-            Call(mf, "MainForm_Load", mf, EventArgs.Empty);
             return mf;
         }
 

@@ -32,5 +32,36 @@ namespace ProgramatorII.Tests
                 Driver.Stop(mf);
             }
         }
+
+        [Fact]
+        public void MissingApplicationFileShowsItsMessage()
+        {
+            MainForm mf = Driver.Create(Driver.NewDataDir());
+            Settings.appBugPath = Path.Combine(Driver.ProgramDir, "missing.xml");
+            Language.LoadLanguage(Settings.czLangPath);
+
+            Driver.Call(mf, "MainForm_Load", mf, System.EventArgs.Empty);
+
+            Assert.Equal(new[] { Language.tMessage1, Language.tMessage64 }, Driver.Messages);
+            mf.Dispose();
+        }
+
+        [Fact]
+        public void ConfigurationWithOtherHashIsRestored()
+        {
+            string data = Driver.NewDataDir();
+            foreach (string f in new[] { "progvziiconf.xml", "progvziiconfcode.bin", "progvzuser.xml", "progvzbugs.xml" })
+            {
+                File.Copy(Path.Combine(Driver.ProgramDir, f), Path.Combine(data, f));
+            }
+            string changed = File.ReadAllText(Path.Combine(data, "progvziiconf.xml")).Replace("LS06 VZ standard", "LS06 VZ other");
+            File.WriteAllText(Path.Combine(data, "progvziiconf.xml"), changed);
+
+            MainForm mf = Driver.Start(data);
+            Driver.Stop(mf);
+
+            Assert.Equal(new[] { Language.tMessage27, Language.tMessage4 }, Driver.Messages);
+            Assert.Equal(File.ReadAllText(Settings.appConfPath), File.ReadAllText(Settings.dataConfPath));
+        }
     }
 }
