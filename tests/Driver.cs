@@ -55,15 +55,60 @@ namespace ProgramatorII.Tests
         }
 
         /// <summary>Creates MainForm as Program does, with the data folder at dataDir.</summary>
-        public static MainForm Create(string dataDir)
+        public static MainForm Create(string dataDir, string consoleDir = null)
         {
             StartCloser();
             Application.DoEvents();                     // takes a quit that an earlier Application.Exit left
             Messages.Clear();
-            Settings.applicationPath = ProgramDir;     // CapFlashDriver takes the console path from it
+            Settings.applicationPath = consoleDir ?? ProgramDir;     // CapFlashDriver takes the console path from it
             MainForm mf = new MainForm();
             SetPaths(dataDir);
             return mf;
+        }
+
+        /// <summary>
+        /// Starts the program with COM3 in its port list (Windows' port list is empty here) and logs
+        /// a user in behind the licence check, as MainForm does after a good login.
+        /// </summary>
+        public static MainForm StartLoggedIn(User.USERID level = User.USERID.USER, string units = null)
+        {
+            Environment.SetEnvironmentVariable("CAPFLASH_STUB_UNITS", units);
+            MainForm mf = Start(NewDataDir());
+            Environment.SetEnvironmentVariable("CAPFLASH_STUB_UNITS", null);
+            ListBox ports = Get<ListBox>(mf, "ltBSerialPort");
+            ports.Items.Add("COM3");
+            ports.SelectedIndex = 0;
+            LogIn(mf, level);
+            return mf;
+        }
+
+        public static void LogIn(MainForm mf, User.USERID level)
+        {
+            string[] applications = new string[10];
+            applications[0] = "LS06";
+            mf.user.SetUsersInformation(Path.Combine(NewDataDir(), "user.azdlic"), "Jan", "Novák", "Firma s.r.o.", 1, applications, (int)level, "heslo1", "", "1.1.2020", "CALDANIA_licence_file_VZ_programmer", "1.1.3000", "JNOVAK", "");
+            mf.user.LicenseBufferedCorrectly();
+            mf.user.LicenseLoginCorrectly();
+            mf.user.SetUserUID((int)level);
+            mf.ActionCloseLoginForm(true, mf.xmlConfFile, mf.bDevice);
+        }
+
+        /// <summary>Clicks a button of the form: it must be enabled, then its handler runs.</summary>
+        public static void Click(Form form, string button, string handler)
+        {
+            Assert.True(Get<Control>(form, button).Enabled, button + " is disabled");
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        public static CapFlashDriver Console(MainForm mf)
+        {
+            return Get<CapFlashDriver>(mf, "cCFDriver");
+        }
+
+        /// <summary>Pumps until the console's state is the given one.</summary>
+        public static void WaitFor(MainForm mf, CapFlashDriver.CommunicationState state)
+        {
+            Assert.True(PumpUntil(() => Console(mf).jtdaCommunication == state && !Console(mf).GetAnswerCompleted()), "state " + Console(mf).jtdaCommunication + " instead of " + state);
         }
 
         /// <summary>Closes the form as the window's close button does; the console gets quit.</summary>
