@@ -22,6 +22,7 @@ namespace ProgramatorII.Tests
         /// <summary>Called with every dialog other than a message box that is open while pumping.</summary>
         public static Action<Form> OnDialog;
         private static Timer closer;
+        private static readonly HashSet<Form> handled = new HashSet<Form>();
 
         public static string NewDataDir()
         {
@@ -50,7 +51,7 @@ namespace ProgramatorII.Tests
         public static MainForm Start(string dataDir)
         {
             MainForm mf = Create(dataDir);
-            Call(mf, "MainForm_Load", mf, EventArgs.Empty);
+            mf.Show();                                  // raises Load
             return mf;
         }
 
@@ -60,6 +61,8 @@ namespace ProgramatorII.Tests
             StartCloser();
             Application.DoEvents();                     // takes a quit that an earlier Application.Exit left
             Messages.Clear();
+            OnDialog = null;
+            CapFlashDriver.capFlashHasExited = false;   // the console of an earlier test has ended
             Settings.applicationPath = consoleDir ?? ProgramDir;     // CapFlashDriver takes the console path from it
             MainForm mf = new MainForm();
             SetPaths(dataDir);
@@ -114,7 +117,7 @@ namespace ProgramatorII.Tests
         /// <summary>Closes the form as the window's close button does; the console gets quit.</summary>
         public static void Stop(MainForm mf)
         {
-            Call(mf, "MainForm_FormClosing", mf, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            mf.Close();
             mf.Dispose();
         }
 
@@ -126,7 +129,22 @@ namespace ProgramatorII.Tests
 
         public static T Get<T>(object target, string field)
         {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo f = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null)
+                {
+                    return (T)f.GetValue(target);
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, field);
+        }
+
+        /// <summary>Picks a file in an open file dialog as a user does: types its path and clicks Open.</summary>
+        public static void PickFile(FileDialog dialog, string path)
+        {
+            Get<Control>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
         }
 
         /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
@@ -162,9 +180,23 @@ namespace ProgramatorII.Tests
                         Messages.Add(Get<string>(f, "msgbox_text"));
                         f.Close();
                     }
-                    else if (f.Modal && OnDialog != null)
+                    else if (f.Modal && f.Visible && OnDialog != null && handled.Add(f))
                     {
-                        OnDialog(f);
+                        // run outside this tick, so that the timer also serves the dialogs it opens
+                        Action<Form> onDialog = OnDialog;
+                        Form dialog = f;
+                        f.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try
+                            {
+                                onDialog(dialog);
+                            }
+                            catch (Exception error)
+                            {
+                                Messages.Add("EXCEPTION " + error);     // fails the test's message check
+                                dialog.Close();
+                            }
+                        }));
                     }
                 }
             };
