@@ -21,6 +21,8 @@ namespace ProgramatorII.Tests
         public static readonly List<string> Messages = new List<string>();
         /// <summary>Called with every dialog other than a message box that is open while pumping.</summary>
         public static Action<Form> OnDialog;
+        /// <summary>Called with the text of every message box before it is closed.</summary>
+        public static Action<string> OnMessage;
         private static Timer closer;
         private static readonly HashSet<Form> handled = new HashSet<Form>();
 
@@ -60,8 +62,13 @@ namespace ProgramatorII.Tests
         {
             StartCloser();
             Application.DoEvents();                     // takes a quit that an earlier Application.Exit left
+            foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
+            {
+                left.Dispose();                         // a form an earlier test left open
+            }
             Messages.Clear();
             OnDialog = null;
+            OnMessage = null;
             CapFlashDriver.capFlashHasExited = false;   // the console of an earlier test has ended
             Settings.applicationPath = consoleDir ?? ProgramDir;     // CapFlashDriver takes the console path from it
             MainForm mf = new MainForm();
@@ -117,8 +124,20 @@ namespace ProgramatorII.Tests
         /// <summary>Closes the form as the window's close button does; the console gets quit.</summary>
         public static void Stop(MainForm mf)
         {
-            mf.Close();
-            mf.Dispose();
+            bool closedByProgram = mf.IsDisposed;       // Application.Exit closed it before the console started
+            if (!closedByProgram)
+            {
+                mf.Close();
+                mf.Dispose();
+            }
+            if (Console(mf).capFlashRunning)
+            {
+                if (closedByProgram)
+                {
+                    Get<System.Diagnostics.Process>(Console(mf), "redirectProcess").Kill();
+                }
+                Assert.True(PumpUntil(() => CapFlashDriver.capFlashHasExited), "the console did not end");
+            }
         }
 
         public static object Call(object target, string method, params object[] args)
@@ -177,7 +196,12 @@ namespace ProgramatorII.Tests
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        Messages.Add(Get<string>(f, "msgbox_text"));
+                        string text = Get<string>(f, "msgbox_text");
+                        Messages.Add(text);
+                        if (OnMessage != null)
+                        {
+                            OnMessage(text);
+                        }
                         f.Close();
                     }
                     else if (f.Modal && f.Visible && OnDialog != null && handled.Add(f))
