@@ -3595,7 +3595,7 @@ namespace ProgramatorII
         /// </summary>
         public void DownloadVersionFile()
         {
-            string url = "https://caldania.example/admin/upload/files/version-list-VZ.xml";
+            string url = Settings.updateVersionListUrl;
 
             // crate web_client for downloading verion of application.
             webClient = new System.Net.WebClient();

@@ -202,7 +202,14 @@ namespace ProgramatorII.Tests
                         {
                             OnMessage(text);
                         }
-                        f.Close();
+                        if (f.InvokeRequired)
+                        {
+                            f.BeginInvoke((MethodInvoker)f.Close);      // a box shown by another thread
+                        }
+                        else
+                        {
+                            f.Close();
+                        }
                     }
                     else if (f.Modal && f.Visible && OnDialog != null && handled.Add(f))
                     {
