@@ -132,9 +132,17 @@ namespace ProgramatorII.Tests
             }
             if (Console(mf).capFlashRunning)
             {
-                if (closedByProgram)
+                System.Diagnostics.Process console = Get<System.Diagnostics.Process>(Console(mf), "redirectProcess");
+                if (closedByProgram && !console.HasExited)
                 {
-                    Get<System.Diagnostics.Process>(Console(mf), "redirectProcess").Kill();
+                    try
+                    {
+                        console.Kill();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // it ended meanwhile
+                    }
                 }
                 Assert.True(PumpUntil(() => CapFlashDriver.capFlashHasExited), "the console did not end");
             }
