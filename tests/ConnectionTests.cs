@@ -12,11 +12,6 @@ namespace ProgramatorII.Tests
     /// </summary>
     public class ConnectionTests
     {
-        private static string Text(MainForm mf, string label)
-        {
-            return Driver.Get<Control>(mf, label).Text;
-        }
-
         private static void OpenPort(MainForm mf)
         {
             Driver.Click(mf, "btnSerialOpen", "OpenSerialPort");
@@ -57,15 +52,15 @@ namespace ProgramatorII.Tests
             MainForm mf = Driver.StartLoggedIn();
 
             OpenPort(mf);
-            Assert.Equal(Language.tserialPortOpen, Text(mf, "lbSerialPort"));
-            Assert.Equal(Language.tinformation11, Text(mf, "lbInformation"));
+            Assert.Equal(Language.tserialPortOpen, Driver.Text(mf, "lbSerialPort"));
+            Assert.Equal(Language.tinformation11, Driver.Text(mf, "lbInformation"));
             Assert.True(mf.btnSerialConnect.Enabled);
             Assert.False(mf.btnSerialOpen.Enabled);
 
             Driver.Click(mf, "btnSerialClose", "CloseSerialPOrt");
             Driver.WaitFor(mf, State.SerialClose);
-            Assert.Equal(Language.tserialPortClose, Text(mf, "lbSerialPort"));
-            Assert.Equal(Language.tinformation12, Text(mf, "lbInformation"));
+            Assert.Equal(Language.tserialPortClose, Driver.Text(mf, "lbSerialPort"));
+            Assert.Equal(Language.tinformation12, Driver.Text(mf, "lbInformation"));
             Assert.True(mf.btnSerialOpen.Enabled);
             Assert.Empty(Driver.Messages);
             Driver.Stop(mf);
@@ -83,7 +78,7 @@ namespace ProgramatorII.Tests
             Assert.True(Driver.PumpUntil(() => Driver.Messages.Count > 0));
             Assert.Equal(new[] { Language.tMessage65 }, Driver.Messages);
             Driver.WaitFor(mf, State.SerialClose);
-            Assert.Equal(Language.tserialPortClose, Text(mf, "lbSerialPort"));
+            Assert.Equal(Language.tserialPortClose, Driver.Text(mf, "lbSerialPort"));
             Assert.True(mf.btnSerialOpen.Enabled);
             Driver.Stop(mf);
         }
@@ -97,10 +92,10 @@ namespace ProgramatorII.Tests
             Driver.Click(mf, "btnSerialConnect", "ConnectJTDA");
             Driver.WaitFor(mf, State.ConnectedNoneAction);
 
-            Assert.Equal(Language.tmikroKernelA + ": " + Language.tconnected, Text(mf, "lbukA"));
-            Assert.Equal(Language.tmikroKernelB + ": " + Language.terror, Text(mf, "lbukB"));
-            Assert.Equal(Language.tmikroKernelC + ": " + Language.tnotavailable, Text(mf, "lbukC"));
-            Assert.Equal(Language.tDevice + ": PROGVZII-LS06", Text(mf, "lbDevice"));
+            Assert.Equal(Language.tmikroKernelA + ": " + Language.tconnected, Driver.Text(mf, "lbukA"));
+            Assert.Equal(Language.tmikroKernelB + ": " + Language.terror, Driver.Text(mf, "lbukB"));
+            Assert.Equal(Language.tmikroKernelC + ": " + Language.tnotavailable, Driver.Text(mf, "lbukC"));
+            Assert.Equal(Language.tDevice + ": PROGVZII-LS06", Driver.Text(mf, "lbDevice"));
             Assert.True(mf.btnSerialDisconnect.Enabled);
             Assert.True(mf.btnStartWrite.Enabled);
 
@@ -157,7 +152,7 @@ namespace ProgramatorII.Tests
             Assert.True(Driver.PumpUntil(() => Driver.Messages.Count > 0));
             Assert.Equal(new[] { Language.tMessage57 }, Driver.Messages);
             Assert.Equal(CapFlashDriver.WriteState.WriteDefaultA, console.stWrite);
-            Assert.Equal(Language.tinformation16, Text(mf, "lbInformation"));
+            Assert.Equal(Language.tinformation16, Driver.Text(mf, "lbInformation"));
             Driver.Stop(mf);
         }
     }

@@ -167,6 +167,18 @@ namespace ProgramatorII.Tests
             throw new MissingFieldException(target.GetType().Name, field);
         }
 
+        /// <summary>The text a control of the form shows.</summary>
+        public static string Text(Form form, string control)
+        {
+            return Get<Control>(form, control).Text;
+        }
+
+        /// <summary>The loaded text of a message key, e.g. "message12" gives Language.tMessage12.</summary>
+        public static string Message(string key)
+        {
+            return (string)typeof(Language).GetField("tM" + key.Substring(1)).GetValue(null);
+        }
+
         /// <summary>Picks a file in an open file dialog as a user does: types its path and clicks Open.</summary>
         public static void PickFile(FileDialog dialog, string path)
         {

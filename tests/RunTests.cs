@@ -176,7 +176,7 @@ namespace ProgramatorII.Tests
             Assert.Equal(CapFlashDriver.WriteState.WriteDefaultA, Driver.Console(mf).stWrite);
             Assert.Equal(Language.tbtnWrite1, mf.btnStartWrite.Text);
             Assert.Equal(new[] { None, None, None, None, None }, PictureStates(mf));
-            Assert.Equal(Language.tinformation16, Driver.Get<Control>(mf, "lbInformation").Text);
+            Assert.Equal(Language.tinformation16, Driver.Text(mf, "lbInformation"));
             Assert.Empty(Directory.GetDirectories(Settings.dataPath));
             Driver.Stop(mf);
         }

@@ -57,12 +57,12 @@ namespace ProgramatorII.Tests
         {
             MainForm mf = Driver.StartLoggedIn();
             Settings.updateVersionListUrl = url;
-            string information = Driver.Get<Control>(mf, "lbInformation").Text;
+            string information = Driver.Text(mf, "lbInformation");
 
             Driver.Call(mf, "CheckUpdatesMenu", mf, EventArgs.Empty);
 
             Assert.True(Driver.PumpUntil(() => Driver.Messages.Count > 0 && !Driver.Get<System.Windows.Forms.Timer>(mf, "timerUpdates").Enabled, 30000));
-            Assert.Equal(information, Driver.Get<Control>(mf, "lbInformation").Text);
+            Assert.Equal(information, Driver.Text(mf, "lbInformation"));
             Assert.False(Driver.Get<PictureBox>(mf, "pBWorkingCursor").Visible);
             Assert.Single(Driver.Messages);
             Driver.Stop(mf);
@@ -91,7 +91,7 @@ namespace ProgramatorII.Tests
             try
             {
                 string shown = CheckUpdates("http://127.0.0.1:" + port + "/" + ListPath);
-                Assert.Equal(typeof(Language).GetField("tM" + message.Substring(1)).GetValue(null), shown);
+                Assert.Equal(Driver.Message(message), shown);
             }
             finally
             {

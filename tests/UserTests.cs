@@ -18,11 +18,6 @@ namespace ProgramatorII.Tests
     {
         private const string Identificator = "CALDANIA_licence_file_VZ_programmer";
 
-        private static string Text(Form form, string control)
-        {
-            return Driver.Get<Control>(form, control).Text;
-        }
-
         /// <summary>A file in the licence layout whose first field names other software.</summary>
         private static string OtherSoftwareLicence()
         {
@@ -67,11 +62,6 @@ namespace ProgramatorII.Tests
             yield return new object[] { OtherSoftwareLicence(), "message8" };
         }
 
-        private static string Message(string key)
-        {
-            return (string)typeof(Language).GetField("tM" + key.Substring(1)).GetValue(null);
-        }
-
         [Fact]
         public void LoginDialogShowsNoLicenceAndCancelLeavesLoggedOut()
         {
@@ -79,7 +69,7 @@ namespace ProgramatorII.Tests
             string shownState = null;
             Driver.OnDialog = f =>
             {
-                shownState = Text(f, "lSelectedLincense");
+                shownState = Driver.Text(f, "lSelectedLincense");
                 Driver.Click(f, "btnCancel", "Cancel");
             };
 
@@ -106,7 +96,7 @@ namespace ProgramatorII.Tests
                 if (lf != null)
                 {
                     Driver.Click(lf, "btnLicense", "SelectLicense");
-                    state = Text(lf, "lSelectedLincense");
+                    state = Driver.Text(lf, "lSelectedLincense");
                     Driver.Click(lf, "btnCancel", "Cancel");
                 }
                 else
@@ -118,7 +108,7 @@ namespace ProgramatorII.Tests
 
             Driver.Call(mf, "LoginUser", mf, EventArgs.Empty);
 
-            Assert.Equal(new[] { Message(message) }, Driver.Messages);
+            Assert.Equal(new[] { Driver.Message(message) }, Driver.Messages);
             Assert.Equal(Language.tLicenseStateNoneSelect, state);
             Assert.False(mf.user.GetCorrectBufferedLicenseState());
             Assert.True(mf.mMain2_1.Enabled);
@@ -136,7 +126,7 @@ namespace ProgramatorII.Tests
 
             Assert.Equal(Language.tMessage11, answer);
             Assert.Equal(new[] { Language.tMessage11 }, Driver.Messages);
-            Assert.Equal(Language.tLicenseStateNoneSelect, Text(lf, "lSelectedLincense"));
+            Assert.Equal(Language.tLicenseStateNoneSelect, Driver.Text(lf, "lSelectedLincense"));
             lf.Dispose();
             Driver.Stop(mf);
         }
@@ -188,7 +178,7 @@ namespace ProgramatorII.Tests
             Assert.True(Driver.Get<ToolStripMenuItem>(mf, "mMain4_2").Enabled);
             string status = Driver.Get<ToolStripStatusLabel>(mf, "statusUser").Text;
             Assert.Equal(Language.tusersLevel + ": " + typeof(Language).GetField(levelText).GetValue(null), status);
-            Assert.Equal(level == User.USERID.ADMIN ? Language.tlogInfo : Language.tonlyAdmin, Text(mf, "lbLogInfo"));
+            Assert.Equal(level == User.USERID.ADMIN ? Language.tlogInfo : Language.tonlyAdmin, Driver.Text(mf, "lbLogInfo"));
             Assert.Equal(level == User.USERID.ADMIN, Driver.Get<bool>(Driver.Get<TextBox>(mf, "tBLog"), "is_visible"));
             Assert.Equal("VZ LS06", Driver.Get<ListBox>(mf, "ltBUnits").SelectedItem);
             Assert.Equal("LS06", mf.bDevice.GetBurnDeviceName());
@@ -253,7 +243,7 @@ namespace ProgramatorII.Tests
 
             Assert.False(ChangePassword(mf, oldPassword, newPassword, confirmation, false));
 
-            Assert.Equal(new[] { Message(message) }, Driver.Messages);
+            Assert.Equal(new[] { Driver.Message(message) }, Driver.Messages);
             Assert.Equal(licence, File.ReadAllBytes(mf.user.GetLicensePath()));
             Assert.True(mf.user.CheckOldPassword("heslo1"));
             Driver.Stop(mf);
@@ -311,7 +301,7 @@ namespace ProgramatorII.Tests
             string shown = null;
             Driver.OnDialog = f =>
             {
-                shown = f.Text + "|" + Text(f, "lbAboutText");
+                shown = f.Text + "|" + Driver.Text(f, "lbAboutText");
                 Driver.Click(f, "btnAboutOk", "CloseAbout");
             };
 
