@@ -1824,9 +1824,7 @@ namespace ProgramatorII
 
                     if (readedChars.Contains("serraw>"))
                     {
-                        // These read-only commands do not quote the paths, so directoryForReadDmem
-                        // must not contain spaces.
-                        command = "run read A DMem1 " + directoryForReadDmem + @"\dmem1a.bin";
+                        command = "run read A DMem1 " + "\"" + directoryForReadDmem + @"\dmem1a.bin" + "\"";
                         jtdaCommunication = CommunicationState.WaitToOnlyReadDMEMOneA;
                         executeCommand(command, mForm);
                         parsingState = true;
@@ -1845,7 +1843,7 @@ namespace ProgramatorII
                     // the last step that assigned it; after SetCapFlashDefault it is empty.
                     if (readedChars.Contains(awaitedResult) && readedChars.Contains("done"))
                     {
-                        command = "run read A DMem2 " + directoryForReadDmem + @"\dmem2a.bin";
+                        command = "run read A DMem2 " + "\"" + directoryForReadDmem + @"\dmem2a.bin" + "\"";
                         jtdaCommunication = CommunicationState.WaitToOnlyReadDMEMTwoA;
                         executeCommand(command, mForm);
                         parsingState = true;
@@ -1861,7 +1859,7 @@ namespace ProgramatorII
 
                     if (readedChars.Contains(awaitedResult) && readedChars.Contains("done"))
                     {
-                        command = "run read B DMem1 " + directoryForReadDmem + @"\dmem1b.bin";
+                        command = "run read B DMem1 " + "\"" + directoryForReadDmem + @"\dmem1b.bin" + "\"";
                         jtdaCommunication = CommunicationState.WaitToOnlyReadDMEMOneB;
                         executeCommand(command, mForm);
                         parsingState = true;
@@ -1876,7 +1874,7 @@ namespace ProgramatorII
 
                     if (readedChars.Contains(awaitedResult) && readedChars.Contains("done"))
                     {
-                        command = "run read B DMem2 " + directoryForReadDmem + @"\dmem2b.bin";
+                        command = "run read B DMem2 " + "\"" + directoryForReadDmem + @"\dmem2b.bin" + "\"";
                         jtdaCommunication = CommunicationState.WaitToOnlyReadDMEMTwoB;
                         executeCommand(command, mForm);
                         parsingState = true;

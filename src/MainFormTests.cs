@@ -102,7 +102,7 @@ namespace ProgramatorII
 
                 // SelectSingleNode returns the first match or null. This check only tests that the
                 // node is present, not what it contains.
-                XmlNode nodeReleaseConf = xdoc.SelectSingleNode("/telsaRiaSettingsFile/info/releaseConf");
+                XmlNode nodeReleaseConf = xdoc.SelectSingleNode("/progvzIISettingsFile/info/releaseConf");
                 tr.IncreaseTestCount();
                 if (nodeReleaseConf == null)
                 {
@@ -114,7 +114,7 @@ namespace ProgramatorII
                     tr.AddTestStatus("ReleaseConf in appConfPath exists.", 0);
                 }
 
-                XmlNode nodeVersionConf = xdoc.SelectSingleNode("/telsaRiaSettingsFile/info/versionConf");
+                XmlNode nodeVersionConf = xdoc.SelectSingleNode("/progvzIISettingsFile/info/versionConf");
                 tr.IncreaseTestCount();
                 if (nodeVersionConf == null)
                 {
@@ -126,7 +126,7 @@ namespace ProgramatorII
                     tr.AddTestStatus("VersionConf in appConfPath exists.", 0);
                 }
 
-                XmlNode nodeMinVersionApp = xdoc.SelectSingleNode("/telsaRiaSettingsFile/info/minVersionApp");
+                XmlNode nodeMinVersionApp = xdoc.SelectSingleNode("/progvzIISettingsFile/info/minVersionApp");
                 tr.IncreaseTestCount();
                 if (nodeMinVersionApp == null)
                 {
@@ -140,7 +140,7 @@ namespace ProgramatorII
 
                 // This passes when at least one language element has a name child. Extra
                 // languages, or languages without a name, do not change the result.
-                XmlNode nodeAvailableLanguages = xdoc.SelectSingleNode("/telsaRiaSettingsFile/availableLanguages/language/name");
+                XmlNode nodeAvailableLanguages = xdoc.SelectSingleNode("/progvzIISettingsFile/availableLanguages/language/name");
                 tr.IncreaseTestCount();
                 if (nodeAvailableLanguages == null)
                 {
@@ -335,7 +335,7 @@ namespace ProgramatorII
                 xdoc.XmlResolver = null;
                 xdoc.Load(Settings.dataConfPath);
 
-                XmlNode nodeReleaseConf = xdoc.SelectSingleNode("/telsaRiaSettingsFile/info/releaseConf");
+                XmlNode nodeReleaseConf = xdoc.SelectSingleNode("/progvzIISettingsFile/info/releaseConf");
                 tr.IncreaseTestCount();
                 if (nodeReleaseConf == null)
                 {
@@ -347,7 +347,7 @@ namespace ProgramatorII
                     tr.AddTestStatus("ReleaseConf in dataConfPath exists.", 0);
                 }
 
-                XmlNode nodeVersionConf = xdoc.SelectSingleNode("/telsaRiaSettingsFile/info/versionConf");
+                XmlNode nodeVersionConf = xdoc.SelectSingleNode("/progvzIISettingsFile/info/versionConf");
                 tr.IncreaseTestCount();
                 if (nodeVersionConf == null)
                 {
@@ -359,7 +359,7 @@ namespace ProgramatorII
                     tr.AddTestStatus("VersionConf in dataConfPath exists.", 0);
                 }
 
-                XmlNode nodeMinVersionApp = xdoc.SelectSingleNode("/telsaRiaSettingsFile/info/minVersionApp");
+                XmlNode nodeMinVersionApp = xdoc.SelectSingleNode("/progvzIISettingsFile/info/minVersionApp");
                 tr.IncreaseTestCount();
                 if (nodeMinVersionApp == null)
                 {
@@ -371,7 +371,7 @@ namespace ProgramatorII
                     tr.AddTestStatus("MinVersionApp in dataConfPath exists.", 0);
                 }
 
-                XmlNode nodeAvailableLanguages = xdoc.SelectSingleNode("/telsaRiaSettingsFile/availableLanguages/language/name");
+                XmlNode nodeAvailableLanguages = xdoc.SelectSingleNode("/progvzIISettingsFile/availableLanguages/language/name");
                 tr.IncreaseTestCount();
                 if (nodeAvailableLanguages == null)
                 {

@@ -185,7 +185,7 @@ namespace ProgramatorII.Tests
         public void DiagnosticSaveReadsDmemOfBothUnits()
         {
             MainForm mf = Connected();
-            string folder = Driver.NewDataDir();
+            string folder = Directory.CreateDirectory(Path.Combine(Driver.NewDataDir(), "my diag")).FullName;
             Driver.OnDialog = f =>
             {
                 FolderBrowserDialog dialog = Driver.Get<FolderBrowserDialog>(mf, "fBDDmem");

@@ -38,6 +38,23 @@ namespace ProgramatorII.Tests
         }
 
         [Fact]
+        public void FileChecksPassOnShippedFilesAfterStart()
+        {
+            string folder = Driver.NewDataDir();
+            MainForm mf = Driver.Start(folder);
+            TestReport tr = new TestReport("MainForm", "mainform.xml", folder, true);
+            tr.StartTest();
+
+            new MainFormTests().LoadingAppFileTest(tr);
+            new MainFormTests().LoadingDataFileTest(tr);
+
+            XmlDocument report = Report(tr, folder, "mainform.xml");
+            Driver.Stop(mf);
+            Assert.Equal("OK", report.SelectSingleNode("/TestReport/Result").InnerText);
+            Assert.Equal("0", report.SelectSingleNode("/TestReport/WrongTest").InnerText);
+        }
+
+        [Fact]
         public void ReportWithFailureIsError()
         {
             string folder = Driver.NewDataDir();
