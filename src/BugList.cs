@@ -43,7 +43,9 @@ namespace ProgramatorII
             string str = "";
             int retVal = 0;
             uint WinApErr = 0;
-            int Win32Err = 0;
+            // Taken before the file is loaded: loading it makes native calls that overwrite the
+            // caller's last error.
+            int Win32Err = Marshal.GetLastWin32Error();
             int count = 0;
             StackFrame sf;
             XmlNode bug_list = null;
@@ -66,9 +68,6 @@ namespace ProgramatorII
 
                 if (with_Win_errors == true)
                 {
-                    // Taken right after the reported failure; any further P/Invoke call by the
-                    // caller before this point would overwrite the last error.
-                    Win32Err = Marshal.GetLastWin32Error();
                     // WinApErr is never assigned, so the WinAPI field always reads 0.
                     str += "WinAPI: " + WinApErr.ToString() + "\r\n" + "Win32: " + Win32Err.ToString() + "\r\n";
                 }

@@ -585,7 +585,7 @@ namespace ProgramatorII
                         // WriteDefaultA stops here and waits for the caller, while every later
                         // step goes straight into serraw mode so that it continues without user
                         // action.
-                        if (stWrite == WriteState.WriteDefaultA)
+                        if (stWrite == WriteState.WriteDefaultA || jtdaCommunication != CommunicationState.ConnectedNoneAction)
                         {
                             //do nothing
                         }
@@ -1117,7 +1117,7 @@ namespace ProgramatorII
 
                 case CommunicationState.WaitToReadDefaultCmemTwoBWithChA:
 
-                    if (readedChars.Contains("done") && readedChars.Contains("done"))
+                    if (readedChars.Contains("done") && readedChars.Contains(awaitedResult))
                     {
                      
                         if (File.Exists(Settings.dataPath + @"\tmp\cmem2b.bin") && File.Exists(Settings.applicationPath + @"\files\binDefault.bin"))
@@ -1171,7 +1171,7 @@ namespace ProgramatorII
 
                 case CommunicationState.WaitToReadDefaultDmemOneBWithChA:
 
-                    if (readedChars.Contains("done") && readedChars.Contains("done"))
+                    if (readedChars.Contains("done") && readedChars.Contains(awaitedResult))
                     {
 
                         if (File.Exists(Settings.dataPath + @"\tmp\dmem1b.bin") && File.Exists(Settings.applicationPath + @"\files\binDefault.bin"))
@@ -1225,7 +1225,7 @@ namespace ProgramatorII
 
                 case CommunicationState.WaitToReadDefaultDmemTwoBWithChA:
 
-                    if (readedChars.Contains("done") && readedChars.Contains("done"))
+                    if (readedChars.Contains("done") && readedChars.Contains(awaitedResult))
                     {
                      
                         if (File.Exists(Settings.dataPath + @"\tmp\dmem2b.bin") && File.Exists(Settings.applicationPath + @"\files\binDefault.bin"))

@@ -478,8 +478,7 @@ namespace ProgramatorII
                     tthirdStepInfoB = resxSet.GetString("thirdStepInfoB");
                     tthirdStepInfoC = resxSet.GetString("thirdStepInfoC");
                     tonlyAdmin = resxSet.GetString("onlyAdmin");
-                    // tdisallowConnection has no line in this method. It keeps its initial empty
-                    // string whatever language file is loaded.
+                    tdisallowConnection = resxSet.GetString("disallowConnection");
                     tlogInfo = resxSet.GetString("logInfo");
                 }
                 // Reached only when every GetString call returned without throwing. A true result

@@ -207,6 +207,7 @@ namespace ProgramatorII
 
             timerCursor.Interval = 100;
             timerCursor.Elapsed += new System.Timers.ElapsedEventHandler(this.CursorTimerTick);
+            timerCursor.SynchronizingObject = this;     // ticks run on the form's thread, which owns pBWorkingCursor
         }
 
         /// <summary>
@@ -257,6 +258,7 @@ namespace ProgramatorII
 
                     // user file recovery
                     File.Copy(Settings.appUserPath, Settings.dataUserPath, true);
+                    xmlUserFile.Load(Settings.dataUserPath);
                     if (LoadUserSettings(xmlUserFile))
                     {
                         // language loading
@@ -270,6 +272,7 @@ namespace ProgramatorII
                             // load user file
                             ShowMessage(1, Language.tMessage2, Language.tTitle4, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             Application.Exit();
+                            return;
 
                         }
                     }
@@ -278,6 +281,7 @@ namespace ProgramatorII
                         // load user file not possible
                         ShowMessage(1, Language.tMessage49, Language.tTitle4, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Application.Exit();
+                        return;
                     }
                 }
             }
@@ -286,6 +290,7 @@ namespace ProgramatorII
                 // load user file
                 ShowMessage(1, Language.tMessage49, Language.tTitle4, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
+                return;
                 
             }
             
@@ -297,6 +302,7 @@ namespace ProgramatorII
             {
                 RestoreConfiguration();
                 Application.Exit();
+                return;
             }
 
             // load serial ports to listbox
@@ -1497,6 +1503,14 @@ namespace ProgramatorII
                                     succes = false;
                                 }
                             }
+                            else
+                            {
+                                succes = false;
+                            }
+                        }
+                        else
+                        {
+                            succes = false;
                         }
                     }
                     else
@@ -1524,6 +1538,10 @@ namespace ProgramatorII
                         succes = false;
                     }
                 }
+            }
+            else
+            {
+                succes = false;
             }
 
             return succes;
@@ -2875,7 +2893,12 @@ namespace ProgramatorII
                                 }
                                 AllowTabChanges(false);
 
-                                PrepareFilesAndFoldersBeforeWriting(bDevice);
+                                if (!PrepareFilesAndFoldersBeforeWriting(bDevice))
+                                {
+                                    ShowMessage(1, Language.tMessage64, Language.tTitle2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    AllowTabChanges(true);
+                                    break;
+                                }
                                 
                                 cCFDriver.jtdaCommunication = CapFlashDriver.CommunicationState.WaitToSerraw;
                                 ConnectionTabGUI(cCFDriver.jtdaCommunication);
@@ -3632,6 +3655,8 @@ namespace ProgramatorII
             int webMinor = 0;
 
             int minorIndex = 0;
+
+            ((System.Net.WebClient)sender).Dispose();         // one web client per check
 
             if (downloadUpdateError == false)
             {

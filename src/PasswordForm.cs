@@ -43,7 +43,7 @@ namespace ProgramatorII
                 MessageBox.Show(Language.tMessage43, Language.tTitle1, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Runs before the save, and a failed save does not undo this call.
+            // Runs before the save, which writes it; a failed save sets the old password back.
             usLogin.SetUserPassword(tbNewPassword2.Text);
 
             bool swResult = usLogin.SaveLicense(usLogin.GetLicensePath());
@@ -60,6 +60,7 @@ namespace ProgramatorII
             }
             else
             {
+                usLogin.SetUserPassword(tbOldPassword.Text);
                 MessageBox.Show(Language.tMessage42, Language.tTitle1, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -131,6 +132,7 @@ namespace ProgramatorII
                     }
                     else
                     {
+                        usLogin.SetUserPassword(tbOldPassword.Text);
                         MessageBox.Show(Language.tMessage42, Language.tTitle1, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }

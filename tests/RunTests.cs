@@ -163,6 +163,19 @@ namespace ProgramatorII.Tests
         }
 
         [Fact]
+        public void FailedPreparationStopsBeforeWriting()
+        {
+            MainForm mf = Connected();
+            mf.xmlConfFile.SelectSingleNode("//configuration/cfgPath").InnerText = "files/LS06/VZ/SW_1_0/ukA.bin";
+
+            Assert.Equal(Language.tMessage64, PressStart(mf));
+
+            Assert.Equal(CapFlashDriver.WriteState.WriteDefaultA, Driver.Console(mf).stWrite);
+            Assert.Equal(State.ConnectedNoneAction, Driver.Console(mf).jtdaCommunication);
+            Driver.Stop(mf);
+        }
+
+        [Fact]
         public void StageThatDoesNotMatchStopsAndResets()
         {
             MainForm mf = Connected("S--");

@@ -21,6 +21,7 @@ namespace ProgramatorII.Tests
                 }
                 Assert.Equal("Soubor", mf.mMain1.Text);
                 Assert.Equal("Informace", mf.tbCMain.TabPages[0].Text);
+                Assert.False(string.IsNullOrEmpty(Language.tdisallowConnection));
                 string info = Driver.Get<RichTextBox>(mf, "rTBInfo").Text;
                 Assert.Contains("Programátor VZ - 1.1.0", info);
                 Assert.Contains("Vydání konfigurace: 2022-06-01", info);
@@ -58,10 +59,27 @@ namespace ProgramatorII.Tests
             File.WriteAllText(Path.Combine(data, "progvziiconf.xml"), changed);
 
             MainForm mf = Driver.Start(data);
+            Assert.False(Driver.Console(mf).capFlashRunning);
             Driver.Stop(mf);
 
             Assert.Equal(new[] { Language.tMessage27, Language.tMessage4 }, Driver.Messages);
             Assert.Equal(File.ReadAllText(Settings.appConfPath), File.ReadAllText(Settings.dataConfPath));
+        }
+
+        [Fact]
+        public void LanguageThatFailsToLoadRestoresUserFile()
+        {
+            string data = Driver.NewDataDir();
+            string user = File.ReadAllText(Path.Combine(Driver.ProgramDir, "progvzuser.xml"));
+            File.WriteAllText(Path.Combine(data, "progvzuser.xml"), user.Replace("czech", "english"));
+            Language.LoadLanguage(Path.Combine(Driver.ProgramDir, "languages", "cz.resx"));
+
+            MainForm mf = Driver.Start(data);
+            Driver.Stop(mf);
+
+            Assert.Equal(new[] { Language.tMessage2 }, Driver.Messages);
+            Assert.Equal("Soubor", mf.mMain1.Text);
+            Assert.Equal(user, File.ReadAllText(Settings.dataUserPath));
         }
     }
 }
