@@ -254,7 +254,7 @@ namespace ProgramatorII
                 // The tool prints '>' as its first prompt once it is ready. This blocking read
                 // consumes that character before the reader threads start, so the first real answer
                 // does not end at the startup prompt.
-                if ((UInt16)redirectStreamReader.Read() == '>')
+                if (redirectStreamReader.Read() == '>')
                 {
                     capFlashRunning = true;
                 }
@@ -465,7 +465,6 @@ namespace ProgramatorII
                         int finishedPos = readedChars.IndexOf("Finished:");
                         int deviceNamePos = readedChars.IndexOf("Connected device:");
                         int jazzPos = readedChars.IndexOf("jazz>");
-                        string deviceValue = "";
 
                         if (finishedPos != -1)
                         {
@@ -551,8 +550,7 @@ namespace ProgramatorII
                                 // "Connected device:" is at 100 and "jazz>" is at 130, the name is
                                 // the 12 characters from 118. This relies on the device line
                                 // coming before the prompt.
-                                deviceValue = readedChars.Substring(deviceNamePos + 18, jazzPos - (deviceNamePos + 18));
-                                deviceInformation = deviceValue;
+                                deviceInformation = readedChars.Substring(deviceNamePos + 18, jazzPos - (deviceNamePos + 18));
                                 mForm.SetLabelTextDeviceInformation(deviceInformation);
                                 parsingState = true;
                             }

@@ -2289,7 +2289,6 @@ namespace ProgramatorII
                                                                                                 bDev.SetBurnDmf(Convert.ToBoolean(configurationNodeList[r].InnerText));
                                                                                                 break;
                                                                                             case "dmfFirstFile":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2301,7 +2300,6 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "dmfSecondFile":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2313,7 +2311,6 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "swAPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2325,7 +2322,6 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "swBPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2337,7 +2333,6 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "cfgPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2349,13 +2344,11 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "cfgSignedPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
                                                                                                 bDev.SetBurnCfgSignedPath(tmp);
                                                                                                 break;
 
                                                                                             case "ukAPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2367,7 +2360,6 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "ukBPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 if (File.Exists(tmp))
                                                                                                 {
@@ -2380,28 +2372,23 @@ namespace ProgramatorII
                                                                                                 break;
 
                                                                                             case "cmemPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText );
                                                                                             
                                                                                                 bDev.SetBurnCmemPath(tmp);
                                                                                                 break;
                                                                                             case "cmemDMFFirstPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
                                                                                                 bDev.SetBurnCmemDMFFirstPath(tmp);
                                                                                                 break;
                                                                                             case "cmemDMFSecondPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
                                                                                                 bDev.SetBurnCmemDMFSecondPath(tmp);
                                                                                                 break;
                                                                                             case "dmemFirstPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 bDev.SetBurnDmemFirstPath(tmp);
                                                                                                 break;
                                                                                             case "dmemSecondPath":
-                                                                                                tmp = "";
                                                                                                 tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
                                                                                                 bDev.SetBurnDmemSecondPath(tmp);
                                                                                                 break;
@@ -2822,9 +2809,7 @@ namespace ProgramatorII
 
                     binaryReader = new BinaryReader(File.Open(fileCodePath, FileMode.Open));
 
-                    int count = Convert.ToInt32(binaryReader.BaseStream.Length);
 
-                    destionationHashCodeBase64 = "";
                     destionationHashCodeBase64 = binaryReader.ReadString();
                     binaryReader.Close();
 
