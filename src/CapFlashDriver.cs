@@ -2162,7 +2162,7 @@ namespace ProgramatorII
             string unitName = "";
             string devName = "";
             int posOfSpace = 0;
-            string confName = "";
+            string cfgDirectory = "";
 
 
             // Spaces and dots in the release become underscores and the last character is dropped.
@@ -2180,9 +2180,9 @@ namespace ProgramatorII
 
 
             string cfgFileName = Path.GetFileNameWithoutExtension(cfgPath);
-            confName = Path.GetDirectoryName(cfgPath); //getdirectory
+            cfgDirectory = Path.GetDirectoryName(cfgPath); //getdirectory
 
-            if (cfgFileName.Contains(devName) && confName.Contains(devName) && confName.Contains(unitName) && confName.Contains(swRel))
+            if (cfgFileName.Contains(devName) && cfgDirectory.Contains(devName) && cfgDirectory.Contains(unitName) && cfgDirectory.Contains(swRel))
             {
                 isCorrect = true;
             }

@@ -1600,18 +1600,18 @@ namespace ProgramatorII
             if (error == false)
             {
                 // date check
-                System.DateTime fw_date;
-                System.DateTime bin_date;
+                System.DateTime appReleaseDate;
+                System.DateTime dataReleaseDate;
 
                 try
                 {
-                    fw_date = Convert.ToDateTime(appRelease);
-                    bin_date = Convert.ToDateTime(releaseConfiguration);
+                    appReleaseDate = Convert.ToDateTime(appRelease);
+                    dataReleaseDate = Convert.ToDateTime(releaseConfiguration);
                 }
                 catch
                 {
-                    fw_date = Convert.ToDateTime("01.01.2017");
-                    bin_date = Convert.ToDateTime("01.01.2016");
+                    appReleaseDate = Convert.ToDateTime("01.01.2017");
+                    dataReleaseDate = Convert.ToDateTime("01.01.2016");
                 }
 
                 // version check
@@ -1644,7 +1644,7 @@ namespace ProgramatorII
                 }
 
                 // update_code_check
-                if (System.DateTime.Compare(fw_date, bin_date) > 0)
+                if (System.DateTime.Compare(appReleaseDate, dataReleaseDate) > 0)
                 {
                     updateConf = true;
                 }
@@ -2143,7 +2143,7 @@ namespace ProgramatorII
             bool conf = false;
             bool succes = true;
 
-            string tmp = "";
+            string filePath = "";
 
             int i;
             int j;
@@ -2289,10 +2289,10 @@ namespace ProgramatorII
                                                                                                 bDev.SetBurnDmf(Convert.ToBoolean(configurationNodeList[r].InnerText));
                                                                                                 break;
                                                                                             case "dmfFirstFile":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnDmfFirstFile(tmp);
+                                                                                                    bDev.SetBurnDmfFirstFile(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2300,10 +2300,10 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "dmfSecondFile":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnDmfSecondFile(tmp);
+                                                                                                    bDev.SetBurnDmfSecondFile(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2311,10 +2311,10 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "swAPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnSwAPath(tmp);
+                                                                                                    bDev.SetBurnSwAPath(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2322,10 +2322,10 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "swBPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnSwBPath(tmp);
+                                                                                                    bDev.SetBurnSwBPath(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2333,10 +2333,10 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "cfgPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnCfgPath(tmp);
+                                                                                                    bDev.SetBurnCfgPath(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2344,15 +2344,15 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "cfgSignedPath":
-                                                                                                tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
-                                                                                                bDev.SetBurnCfgSignedPath(tmp);
+                                                                                                filePath = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
+                                                                                                bDev.SetBurnCfgSignedPath(filePath);
                                                                                                 break;
 
                                                                                             case "ukAPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnUkAPath(tmp);
+                                                                                                    bDev.SetBurnUkAPath(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2360,10 +2360,10 @@ namespace ProgramatorII
                                                                                                 }
                                                                                                 break;
                                                                                             case "ukBPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                if (File.Exists(tmp))
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                if (File.Exists(filePath))
                                                                                                 {
-                                                                                                    bDev.SetBurnUkBPath(tmp);
+                                                                                                    bDev.SetBurnUkBPath(filePath);
                                                                                                 }
                                                                                                 else
                                                                                                 {
@@ -2372,25 +2372,25 @@ namespace ProgramatorII
                                                                                                 break;
 
                                                                                             case "cmemPath":
-                                                                                                tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText );
+                                                                                                filePath = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText );
                                                                                             
-                                                                                                bDev.SetBurnCmemPath(tmp);
+                                                                                                bDev.SetBurnCmemPath(filePath);
                                                                                                 break;
                                                                                             case "cmemDMFFirstPath":
-                                                                                                tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
-                                                                                                bDev.SetBurnCmemDMFFirstPath(tmp);
+                                                                                                filePath = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
+                                                                                                bDev.SetBurnCmemDMFFirstPath(filePath);
                                                                                                 break;
                                                                                             case "cmemDMFSecondPath":
-                                                                                                tmp = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
-                                                                                                bDev.SetBurnCmemDMFSecondPath(tmp);
+                                                                                                filePath = Path.Combine(Settings.dataPath, configurationNodeList[r].InnerText);
+                                                                                                bDev.SetBurnCmemDMFSecondPath(filePath);
                                                                                                 break;
                                                                                             case "dmemFirstPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                bDev.SetBurnDmemFirstPath(tmp);
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                bDev.SetBurnDmemFirstPath(filePath);
                                                                                                 break;
                                                                                             case "dmemSecondPath":
-                                                                                                tmp = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
-                                                                                                bDev.SetBurnDmemSecondPath(tmp);
+                                                                                                filePath = Path.Combine(Settings.applicationPath, configurationNodeList[r].InnerText);
+                                                                                                bDev.SetBurnDmemSecondPath(filePath);
                                                                                                 break;
                                                                                             default:
                                                                                                 break;
@@ -2790,14 +2790,14 @@ namespace ProgramatorII
         public bool CheckHashCode(XmlDocument xmlFile, string fileCodePath)
         {
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            System.Text.Encoding ascii = System.Text.Encoding.GetEncoding(1250);
+            System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(1250);
 
             BinaryReader binaryReader = null;
 
             string sourceHashCodeBase64 = "";
             string destionationHashCodeBase64 = "";
 
-            byte[] sourceBytes = ascii.GetBytes(Misc.XMLFileToString(xmlFile));
+            byte[] sourceBytes = encoding.GetBytes(Misc.XMLFileToString(xmlFile));
             bool returned = false;
 
             sourceBytes = md5.ComputeHash(sourceBytes);
@@ -2977,18 +2977,18 @@ namespace ProgramatorII
         /// <param name="e">the event arguments</param>
         private void OpenSerialPort(object sender, EventArgs e)
         {
-            string tmpString1 = "";
-            string tmpString = "";
+            string portName = "";
+            string command = "";
 
             // change server communication state
             cCFDriver.jtdaCommunication = CapFlashDriver.CommunicationState.WaitToOpen;
 
             // send command for open com_port
-            tmpString = "open_com ";
-            tmpString1 = ltBSerialPort.SelectedItem.ToString();
-            tmpString += tmpString1.Substring(3, tmpString1.Length - 3);
+            command = "open_com ";
+            portName = ltBSerialPort.SelectedItem.ToString();
+            command += portName.Substring(3, portName.Length - 3);
 
-            cCFDriver.executeCommand(tmpString, this);
+            cCFDriver.executeCommand(command, this);
 
             ConnectionTabGUI(cCFDriver.jtdaCommunication);
             timerCapFlashTask.Start();

@@ -46,8 +46,8 @@ namespace ProgramatorII
             // Runs before the save, which writes it; a failed save sets the old password back.
             usLogin.SetUserPassword(tbNewPassword2.Text);
 
-            bool swResult = usLogin.SaveLicense(usLogin.GetLicensePath());
-            if (swResult)
+            bool saveResult = usLogin.SaveLicense(usLogin.GetLicensePath());
+            if (saveResult)
             {
                 // Fields are cleared only after a successful save, so after an error the user can
                 // retry without retyping.
@@ -120,8 +120,8 @@ namespace ProgramatorII
                     }
                     usLogin.SetUserPassword(tbNewPassword2.Text);
 
-                    bool swResult = usLogin.SaveLicense(usLogin.GetLicensePath());
-                    if (swResult)
+                    bool saveResult = usLogin.SaveLicense(usLogin.GetLicensePath());
+                    if (saveResult)
                     {
                         tbOldPassword.Text = "";
                         tbNewPassword1.Text = "";
