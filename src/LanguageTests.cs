@@ -31,7 +31,7 @@ namespace ProgramatorII
                 // therefore shows no real path, so check the argument when this fails. A failure
                 // is recorded with status 3 and a pass with 0, and those pairings must stay the
                 // same as in TextTest so both methods report alike.
-                tr.AddTestStatus("Missing file: cz.resx", 3);
+                tr.AddTestStatus("Missing file: cz.resx", raport.ErrorProgress);
                 // Returning here stops the pass line below from being added as well. Without it, a
                 // missing file would log both a failure and a pass.
                 return;
@@ -62,7 +62,7 @@ namespace ProgramatorII
                 // The failure label repeats the member name by hand. The compiler does not check
                 // it against the field, so renaming a member means editing both labels in its
                 // block.
-                tr.AddTestStatus("Missing text: tMessage1", 3);
+                tr.AddTestStatus("Missing text: tMessage1", raport.ErrorProgress);
             } else
             {
                 // The pass branch records status 0 and leaves the failure count alone. This keeps
@@ -74,7 +74,7 @@ namespace ProgramatorII
             if (Language.tMessage2 == "" || Language.tMessage2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage2", 3);
+                tr.AddTestStatus("Missing text: tMessage2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage2", 0);
@@ -84,7 +84,7 @@ namespace ProgramatorII
             if (Language.tMessage3 == "" || Language.tMessage3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage3", 3);
+                tr.AddTestStatus("Missing text: tMessage3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage3", 0);
@@ -94,7 +94,7 @@ namespace ProgramatorII
             if (Language.tMessage4 == "" || Language.tMessage4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage4", 3);
+                tr.AddTestStatus("Missing text: tMessage4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage4", 0);
@@ -104,7 +104,7 @@ namespace ProgramatorII
             if (Language.tMessage5 == "" || Language.tMessage5 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage5", 3);
+                tr.AddTestStatus("Missing text: tMessage5", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage5", 0);
@@ -114,7 +114,7 @@ namespace ProgramatorII
             if (Language.tMessage6 == "" || Language.tMessage6 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage6", 3);
+                tr.AddTestStatus("Missing text: tMessage6", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage6", 0);
@@ -124,7 +124,7 @@ namespace ProgramatorII
             if (Language.tMessage7 == "" || Language.tMessage7 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage7", 3);
+                tr.AddTestStatus("Missing text: tMessage7", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage7", 0);
@@ -134,7 +134,7 @@ namespace ProgramatorII
             if (Language.tMessage8 == "" || Language.tMessage8 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage8", 3);
+                tr.AddTestStatus("Missing text: tMessage8", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage8", 0);
@@ -144,7 +144,7 @@ namespace ProgramatorII
             if (Language.tMessage9 == "" || Language.tMessage9 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage9", 3);
+                tr.AddTestStatus("Missing text: tMessage9", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage9", 0);
@@ -154,7 +154,7 @@ namespace ProgramatorII
             if (Language.tMessage10 == "" || Language.tMessage10 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage10", 3);
+                tr.AddTestStatus("Missing text: tMessage10", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage10", 0);
@@ -164,7 +164,7 @@ namespace ProgramatorII
             if (Language.tMessage11 == "" || Language.tMessage11 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage11", 3);
+                tr.AddTestStatus("Missing text: tMessage11", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage11", 0);
@@ -174,7 +174,7 @@ namespace ProgramatorII
             if (Language.tMessage12 == "" || Language.tMessage12 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage12", 3);
+                tr.AddTestStatus("Missing text: tMessage12", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage12", 0);
@@ -184,7 +184,7 @@ namespace ProgramatorII
             if (Language.tMessage13 == "" || Language.tMessage13 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage13", 3);
+                tr.AddTestStatus("Missing text: tMessage13", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage13", 0);
@@ -194,7 +194,7 @@ namespace ProgramatorII
             if (Language.tMessage14 == "" || Language.tMessage14 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage14", 3);
+                tr.AddTestStatus("Missing text: tMessage14", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage14", 0);
@@ -204,7 +204,7 @@ namespace ProgramatorII
             if (Language.tMessage15 == "" || Language.tMessage15 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage15", 3);
+                tr.AddTestStatus("Missing text: tMessage15", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage15", 0);
@@ -214,7 +214,7 @@ namespace ProgramatorII
             if (Language.tMessage16 == "" || Language.tMessage16 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage16", 3);
+                tr.AddTestStatus("Missing text: tMessage16", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage16", 0);
@@ -224,7 +224,7 @@ namespace ProgramatorII
             if (Language.tMessage17 == "" || Language.tMessage17 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage17", 3);
+                tr.AddTestStatus("Missing text: tMessage17", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage17", 0);
@@ -234,7 +234,7 @@ namespace ProgramatorII
             if (Language.tMessage18 == "" || Language.tMessage18 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage18", 3);
+                tr.AddTestStatus("Missing text: tMessage18", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage18", 0);
@@ -244,7 +244,7 @@ namespace ProgramatorII
             if (Language.tMessage19 == "" || Language.tMessage19 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage19", 3);
+                tr.AddTestStatus("Missing text: tMessage19", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage19", 0);
@@ -254,7 +254,7 @@ namespace ProgramatorII
             if (Language.tMessage20 == "" || Language.tMessage20 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage20", 3);
+                tr.AddTestStatus("Missing text: tMessage20", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage20", 0);
@@ -264,7 +264,7 @@ namespace ProgramatorII
             if (Language.tMessage21 == "" || Language.tMessage21 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage21", 3);
+                tr.AddTestStatus("Missing text: tMessage21", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage21", 0);
@@ -274,7 +274,7 @@ namespace ProgramatorII
             if (Language.tMessage22 == "" || Language.tMessage22 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage22", 3);
+                tr.AddTestStatus("Missing text: tMessage22", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage22", 0);
@@ -284,7 +284,7 @@ namespace ProgramatorII
             if (Language.tMessage23 == "" || Language.tMessage23 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage23", 3);
+                tr.AddTestStatus("Missing text: tMessage23", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage23", 0);
@@ -294,7 +294,7 @@ namespace ProgramatorII
             if (Language.tMessage24 == "" || Language.tMessage24 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage24", 3);
+                tr.AddTestStatus("Missing text: tMessage24", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage24", 0);
@@ -304,7 +304,7 @@ namespace ProgramatorII
             if (Language.tMessage25 == "" || Language.tMessage25 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage25", 3);
+                tr.AddTestStatus("Missing text: tMessage25", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage25", 0);
@@ -314,7 +314,7 @@ namespace ProgramatorII
             if (Language.tMessage26 == "" || Language.tMessage26 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage26", 3);
+                tr.AddTestStatus("Missing text: tMessage26", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage26", 0);
@@ -324,7 +324,7 @@ namespace ProgramatorII
             if (Language.tMessage27 == "" || Language.tMessage27 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage27", 3);
+                tr.AddTestStatus("Missing text: tMessage27", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage27", 0);
@@ -334,7 +334,7 @@ namespace ProgramatorII
             if (Language.tMessage28 == "" || Language.tMessage28 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage28", 3);
+                tr.AddTestStatus("Missing text: tMessage28", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage28", 0);
@@ -344,7 +344,7 @@ namespace ProgramatorII
             if (Language.tMessage29 == "" || Language.tMessage29 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage29", 3);
+                tr.AddTestStatus("Missing text: tMessage29", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage29", 0);
@@ -354,7 +354,7 @@ namespace ProgramatorII
             if (Language.tMessage30 == "" || Language.tMessage30 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage30", 3);
+                tr.AddTestStatus("Missing text: tMessage30", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage30", 0);
@@ -364,7 +364,7 @@ namespace ProgramatorII
             if (Language.tMessage31 == "" || Language.tMessage31 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage31", 3);
+                tr.AddTestStatus("Missing text: tMessage31", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage31", 0);
@@ -374,7 +374,7 @@ namespace ProgramatorII
             if (Language.tMessage32 == "" || Language.tMessage32 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage32", 3);
+                tr.AddTestStatus("Missing text: tMessage32", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage32", 0);
@@ -384,7 +384,7 @@ namespace ProgramatorII
             if (Language.tMessage33 == "" || Language.tMessage33 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage33", 3);
+                tr.AddTestStatus("Missing text: tMessage33", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage33", 0);
@@ -397,7 +397,7 @@ namespace ProgramatorII
             if (Language.tMessage34 == "" || Language.tMessage34 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage34", 3);
+                tr.AddTestStatus("Missing text: tMessage34", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage34", 0);
@@ -409,7 +409,7 @@ namespace ProgramatorII
             if (Language.tMessage35a1 == "" || Language.tMessage35a1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35a1", 3);
+                tr.AddTestStatus("Missing text: tMessage35a1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35a1", 0);
@@ -419,7 +419,7 @@ namespace ProgramatorII
             if (Language.tMessage35a2 == "" || Language.tMessage35a2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35a2", 3);
+                tr.AddTestStatus("Missing text: tMessage35a2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35a2", 0);
@@ -429,7 +429,7 @@ namespace ProgramatorII
             if (Language.tMessage35a3 == "" || Language.tMessage35a3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35a3", 3);
+                tr.AddTestStatus("Missing text: tMessage35a3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35a3", 0);
@@ -439,7 +439,7 @@ namespace ProgramatorII
             if (Language.tMessage35a4 == "" || Language.tMessage35a4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35a4", 3);
+                tr.AddTestStatus("Missing text: tMessage35a4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35a4", 0);
@@ -449,7 +449,7 @@ namespace ProgramatorII
             if (Language.tMessage35b == "" || Language.tMessage35b == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35b", 3);
+                tr.AddTestStatus("Missing text: tMessage35b", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35b", 0);
@@ -459,7 +459,7 @@ namespace ProgramatorII
             if (Language.tMessage35c == "" || Language.tMessage35c == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35c", 3);
+                tr.AddTestStatus("Missing text: tMessage35c", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35c", 0);
@@ -469,7 +469,7 @@ namespace ProgramatorII
             if (Language.tMessage35d == "" || Language.tMessage35d == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage35d", 3);
+                tr.AddTestStatus("Missing text: tMessage35d", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage35d", 0);
@@ -480,7 +480,7 @@ namespace ProgramatorII
             if (Language.tMessage36 == "" || Language.tMessage36 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage36", 3);
+                tr.AddTestStatus("Missing text: tMessage36", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage36", 0);
@@ -490,7 +490,7 @@ namespace ProgramatorII
             if (Language.tMessage37 == "" || Language.tMessage37 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage37", 3);
+                tr.AddTestStatus("Missing text: tMessage37", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage37", 0);
@@ -500,7 +500,7 @@ namespace ProgramatorII
             if (Language.tMessage38 == "" || Language.tMessage38 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage38", 3);
+                tr.AddTestStatus("Missing text: tMessage38", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage38", 0);
@@ -510,7 +510,7 @@ namespace ProgramatorII
             if (Language.tMessage39 == "" || Language.tMessage39 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage39", 3);
+                tr.AddTestStatus("Missing text: tMessage39", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage39", 0);
@@ -520,7 +520,7 @@ namespace ProgramatorII
             if (Language.tMessage40 == "" || Language.tMessage40 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage40", 3);
+                tr.AddTestStatus("Missing text: tMessage40", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage40", 0);
@@ -530,7 +530,7 @@ namespace ProgramatorII
             if (Language.tMessage41 == "" || Language.tMessage41 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage41", 3);
+                tr.AddTestStatus("Missing text: tMessage41", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage41", 0);
@@ -540,7 +540,7 @@ namespace ProgramatorII
             if (Language.tMessage42 == "" || Language.tMessage42 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage42", 3);
+                tr.AddTestStatus("Missing text: tMessage42", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage42", 0);
@@ -550,7 +550,7 @@ namespace ProgramatorII
             if (Language.tMessage43 == "" || Language.tMessage43 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage43", 3);
+                tr.AddTestStatus("Missing text: tMessage43", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage43", 0);
@@ -560,7 +560,7 @@ namespace ProgramatorII
             if (Language.tMessage44 == "" || Language.tMessage44 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage44", 3);
+                tr.AddTestStatus("Missing text: tMessage44", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage44", 0);
@@ -570,7 +570,7 @@ namespace ProgramatorII
             if (Language.tMessage45 == "" || Language.tMessage45 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage45", 3);
+                tr.AddTestStatus("Missing text: tMessage45", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage45", 0);
@@ -580,7 +580,7 @@ namespace ProgramatorII
             if (Language.tMessage46 == "" || Language.tMessage46 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage46", 3);
+                tr.AddTestStatus("Missing text: tMessage46", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage46", 0);
@@ -590,7 +590,7 @@ namespace ProgramatorII
             if (Language.tMessage47 == "" || Language.tMessage47 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage47", 3);
+                tr.AddTestStatus("Missing text: tMessage47", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage47", 0);
@@ -600,7 +600,7 @@ namespace ProgramatorII
             if (Language.tMessage48 == "" || Language.tMessage48 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage48", 3);
+                tr.AddTestStatus("Missing text: tMessage48", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage48", 0);
@@ -610,7 +610,7 @@ namespace ProgramatorII
             if (Language.tMessage49 == "" || Language.tMessage49 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage49", 3);
+                tr.AddTestStatus("Missing text: tMessage49", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage49", 0);
@@ -620,7 +620,7 @@ namespace ProgramatorII
             if (Language.tMessage50 == "" || Language.tMessage50 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage50", 3);
+                tr.AddTestStatus("Missing text: tMessage50", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage50", 0);
@@ -630,7 +630,7 @@ namespace ProgramatorII
             if (Language.tMessage51 == "" || Language.tMessage51 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage51", 3);
+                tr.AddTestStatus("Missing text: tMessage51", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage51", 0);
@@ -640,7 +640,7 @@ namespace ProgramatorII
             if (Language.tMessage52 == "" || Language.tMessage52 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage52", 3);
+                tr.AddTestStatus("Missing text: tMessage52", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage52", 0);
@@ -650,7 +650,7 @@ namespace ProgramatorII
             if (Language.tMessage53 == "" || Language.tMessage53 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage53", 3);
+                tr.AddTestStatus("Missing text: tMessage53", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage53", 0);
@@ -660,7 +660,7 @@ namespace ProgramatorII
             if (Language.tMessage54 == "" || Language.tMessage54 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage54", 3);
+                tr.AddTestStatus("Missing text: tMessage54", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage54", 0);
@@ -670,7 +670,7 @@ namespace ProgramatorII
             if (Language.tMessage55 == "" || Language.tMessage55 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage55", 3);
+                tr.AddTestStatus("Missing text: tMessage55", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage55", 0);
@@ -680,7 +680,7 @@ namespace ProgramatorII
             if (Language.tMessage56 == "" || Language.tMessage56 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage56", 3);
+                tr.AddTestStatus("Missing text: tMessage56", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage56", 0);
@@ -690,7 +690,7 @@ namespace ProgramatorII
             if (Language.tMessage57 == "" || Language.tMessage57 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage57", 3);
+                tr.AddTestStatus("Missing text: tMessage57", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage57", 0);
@@ -700,7 +700,7 @@ namespace ProgramatorII
             if (Language.tMessage58 == "" || Language.tMessage58 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage58", 3);
+                tr.AddTestStatus("Missing text: tMessage58", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage58", 0);
@@ -710,7 +710,7 @@ namespace ProgramatorII
             if (Language.tMessage59 == "" || Language.tMessage59 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage59", 3);
+                tr.AddTestStatus("Missing text: tMessage59", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage59", 0);
@@ -720,7 +720,7 @@ namespace ProgramatorII
             if (Language.tMessage60 == "" || Language.tMessage60 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage60", 3);
+                tr.AddTestStatus("Missing text: tMessage60", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage60", 0);
@@ -730,7 +730,7 @@ namespace ProgramatorII
             if (Language.tMessage61 == "" || Language.tMessage61 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage61", 3);
+                tr.AddTestStatus("Missing text: tMessage61", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage61", 0);
@@ -740,7 +740,7 @@ namespace ProgramatorII
             if (Language.tMessage62 == "" || Language.tMessage62 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage62", 3);
+                tr.AddTestStatus("Missing text: tMessage62", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage62", 0);
@@ -750,7 +750,7 @@ namespace ProgramatorII
             if (Language.tMessage63 == "" || Language.tMessage63 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage63", 3);
+                tr.AddTestStatus("Missing text: tMessage63", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage63", 0);
@@ -760,7 +760,7 @@ namespace ProgramatorII
             if (Language.tMessage64 == "" || Language.tMessage64 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage64", 3);
+                tr.AddTestStatus("Missing text: tMessage64", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage64", 0);
@@ -770,7 +770,7 @@ namespace ProgramatorII
             if (Language.tMessage65 == "" || Language.tMessage65 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage65", 3);
+                tr.AddTestStatus("Missing text: tMessage65", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage65", 0);
@@ -780,7 +780,7 @@ namespace ProgramatorII
             if (Language.tMessage66 == "" || Language.tMessage66 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tMessage66", 3);
+                tr.AddTestStatus("Missing text: tMessage66", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tMessage66", 0);
@@ -792,7 +792,7 @@ namespace ProgramatorII
             if (Language.tTitle1 == "" || Language.tTitle1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle1", 3);
+                tr.AddTestStatus("Missing text: tTitle1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle1", 0);
@@ -802,7 +802,7 @@ namespace ProgramatorII
             if (Language.tTitle2 == "" || Language.tTitle2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle2", 3);
+                tr.AddTestStatus("Missing text: tTitle2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle2", 0);
@@ -812,7 +812,7 @@ namespace ProgramatorII
             if (Language.tTitle3 == "" || Language.tTitle3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle3", 3);
+                tr.AddTestStatus("Missing text: tTitle3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle3", 0);
@@ -822,7 +822,7 @@ namespace ProgramatorII
             if (Language.tTitle4 == "" || Language.tTitle4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle4", 3);
+                tr.AddTestStatus("Missing text: tTitle4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle4", 0);
@@ -832,7 +832,7 @@ namespace ProgramatorII
             if (Language.tTitle5 == "" || Language.tTitle5 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle5", 3);
+                tr.AddTestStatus("Missing text: tTitle5", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle5", 0);
@@ -842,7 +842,7 @@ namespace ProgramatorII
             if (Language.tTitle6 == "" || Language.tTitle6 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle6", 3);
+                tr.AddTestStatus("Missing text: tTitle6", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle6", 0);
@@ -852,7 +852,7 @@ namespace ProgramatorII
             if (Language.tTitle7 == "" || Language.tTitle7 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle7", 3);
+                tr.AddTestStatus("Missing text: tTitle7", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle7", 0);
@@ -862,7 +862,7 @@ namespace ProgramatorII
             if (Language.tTitle8 == "" || Language.tTitle8 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle8", 3);
+                tr.AddTestStatus("Missing text: tTitle8", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle8", 0);
@@ -872,7 +872,7 @@ namespace ProgramatorII
             if (Language.tTitle9 == "" || Language.tTitle9 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle9", 3);
+                tr.AddTestStatus("Missing text: tTitle9", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle9", 0);
@@ -882,7 +882,7 @@ namespace ProgramatorII
             if (Language.tTitle10 == "" || Language.tTitle10 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTitle10", 3);
+                tr.AddTestStatus("Missing text: tTitle10", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTitle10", 0);
@@ -896,7 +896,7 @@ namespace ProgramatorII
                 tr.IncreaseWrongTestCount();
                 // The label tmenu1 stands for the member tMenu1. Keep both spellings in step when
                 // either one changes.
-                tr.AddTestStatus("Missing text: tmenu1", 3);
+                tr.AddTestStatus("Missing text: tmenu1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu1", 0);
@@ -908,7 +908,7 @@ namespace ProgramatorII
             if (Language.tMenu1_1 == "" || Language.tMenu1_1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu1_1", 3);
+                tr.AddTestStatus("Missing text: tmenu1_1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu1_1", 0);
@@ -918,7 +918,7 @@ namespace ProgramatorII
             if (Language.tMenu2 == "" || Language.tMenu2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu2", 3);
+                tr.AddTestStatus("Missing text: tmenu2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu2", 0);
@@ -928,7 +928,7 @@ namespace ProgramatorII
             if (Language.tMenu2_1 == "" || Language.tMenu2_1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu2_1", 3);
+                tr.AddTestStatus("Missing text: tmenu2_1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu2_1", 0);
@@ -938,7 +938,7 @@ namespace ProgramatorII
             if (Language.tMenu2_2 == "" || Language.tMenu2_2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu2_2", 3);
+                tr.AddTestStatus("Missing text: tmenu2_2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu2_2", 0);
@@ -948,7 +948,7 @@ namespace ProgramatorII
             if (Language.tMenu2_3 == "" || Language.tMenu2_3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu2_3", 3);
+                tr.AddTestStatus("Missing text: tmenu2_3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu2_3", 0);
@@ -958,7 +958,7 @@ namespace ProgramatorII
             if (Language.tMenu3 == "" || Language.tMenu3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3", 3);
+                tr.AddTestStatus("Missing text: tmenu3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3", 0);
@@ -968,7 +968,7 @@ namespace ProgramatorII
             if (Language.tMenu3_1 == "" || Language.tMenu3_1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3_1", 3);
+                tr.AddTestStatus("Missing text: tmenu3_1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3_1", 0);
@@ -980,7 +980,7 @@ namespace ProgramatorII
             if (Language.tMenu3_1_1 == "" || Language.tMenu3_1_1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3_1_1", 3);
+                tr.AddTestStatus("Missing text: tmenu3_1_1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3_1_1", 0);
@@ -990,7 +990,7 @@ namespace ProgramatorII
             if (Language.tMenu3_1_2 == "" || Language.tMenu3_1_2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3_1_2", 3);
+                tr.AddTestStatus("Missing text: tmenu3_1_2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3_1_2", 0);
@@ -1000,7 +1000,7 @@ namespace ProgramatorII
             if (Language.tMenu4 == "" || Language.tMenu4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu4", 3);
+                tr.AddTestStatus("Missing text: tmenu4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu4", 0);
@@ -1010,7 +1010,7 @@ namespace ProgramatorII
             if (Language.tMenu4_1 == "" || Language.tMenu4_1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu4_1", 3);
+                tr.AddTestStatus("Missing text: tmenu4_1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu4_1", 0);
@@ -1020,7 +1020,7 @@ namespace ProgramatorII
             if (Language.tMenu4_2 == "" || Language.tMenu4_2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu4_2", 3);
+                tr.AddTestStatus("Missing text: tmenu4_2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu4_2", 0);
@@ -1030,7 +1030,7 @@ namespace ProgramatorII
             if (Language.tMenu4_3 == "" || Language.tMenu4_3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu4_3", 3);
+                tr.AddTestStatus("Missing text: tmenu4_3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu4_3", 0);
@@ -1043,7 +1043,7 @@ namespace ProgramatorII
             if (Language.tMenu3_1_3 == "" || Language.tMenu3_1_3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3_1_3", 3);
+                tr.AddTestStatus("Missing text: tmenu3_1_3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3_1_3", 0);
@@ -1053,7 +1053,7 @@ namespace ProgramatorII
             if (Language.tMenu3_1_4 == "" || Language.tMenu3_1_4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3_1_4", 3);
+                tr.AddTestStatus("Missing text: tmenu3_1_4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3_1_4", 0);
@@ -1064,7 +1064,7 @@ namespace ProgramatorII
             if (Language.tMenu3_1_5 == "" || Language.tMenu3_1_5 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmenu3_1_5", 3);
+                tr.AddTestStatus("Missing text: tmenu3_1_5", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmenu3_1_5", 0);
@@ -1076,7 +1076,7 @@ namespace ProgramatorII
             if (Language.tVersion == "" || Language.tVersion == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tVersion", 3);
+                tr.AddTestStatus("Missing text: tVersion", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tVersion", 0);
@@ -1086,7 +1086,7 @@ namespace ProgramatorII
             if (Language.tConfRelease == "" || Language.tConfRelease == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tConfRelease", 3);
+                tr.AddTestStatus("Missing text: tConfRelease", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tConfRelease", 0);
@@ -1096,7 +1096,7 @@ namespace ProgramatorII
             if (Language.tConfVersion == "" || Language.tConfVersion == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tConfVersion", 3);
+                tr.AddTestStatus("Missing text: tConfVersion", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tConfVersion", 0);
@@ -1106,7 +1106,7 @@ namespace ProgramatorII
             if (Language.tAvailableToVersion == "" || Language.tAvailableToVersion == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tAvailableToVersion", 3);
+                tr.AddTestStatus("Missing text: tAvailableToVersion", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tAvailableToVersion", 0);
@@ -1118,7 +1118,7 @@ namespace ProgramatorII
             if (Language.tOk == "" || Language.tOk == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tOk", 3);
+                tr.AddTestStatus("Missing text: tOk", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tOk", 0);
@@ -1128,7 +1128,7 @@ namespace ProgramatorII
             if (Language.tCancel == "" || Language.tCancel == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tCancel", 3);
+                tr.AddTestStatus("Missing text: tCancel", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tCancel", 0);
@@ -1140,7 +1140,7 @@ namespace ProgramatorII
             if (Language.tLicense == "" || Language.tLicense == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tLicense", 3);
+                tr.AddTestStatus("Missing text: tLicense", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tLicense", 0);
@@ -1150,7 +1150,7 @@ namespace ProgramatorII
             if (Language.tLicenseFile == "" || Language.tLicenseFile == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tLicenseFile", 3);
+                tr.AddTestStatus("Missing text: tLicenseFile", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tLicenseFile", 0);
@@ -1160,7 +1160,7 @@ namespace ProgramatorII
             if (Language.tName == "" || Language.tName == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tName", 3);
+                tr.AddTestStatus("Missing text: tName", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tName", 0);
@@ -1170,7 +1170,7 @@ namespace ProgramatorII
             if (Language.tCompany == "" || Language.tCompany == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tCompany", 3);
+                tr.AddTestStatus("Missing text: tCompany", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tCompany", 0);
@@ -1180,7 +1180,7 @@ namespace ProgramatorII
             if (Language.tPassword == "" || Language.tPassword == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tPassword", 3);
+                tr.AddTestStatus("Missing text: tPassword", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tPassword", 0);
@@ -1191,7 +1191,7 @@ namespace ProgramatorII
             if (Language.tNoneType1 == "" || Language.tNoneType1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tNoneType1", 3);
+                tr.AddTestStatus("Missing text: tNoneType1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tNoneType1", 0);
@@ -1203,7 +1203,7 @@ namespace ProgramatorII
             if (Language.tLicenseStateSelect == "" || Language.tLicenseStateSelect == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tlicenseStateSelect", 3);
+                tr.AddTestStatus("Missing text: tlicenseStateSelect", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tlicenseStateSelect", 0);
@@ -1213,7 +1213,7 @@ namespace ProgramatorII
             if (Language.tLicenseStateNoneSelect == "" || Language.tLicenseStateNoneSelect == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tlicenseStateNoneSelect", 3);
+                tr.AddTestStatus("Missing text: tlicenseStateNoneSelect", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tlicenseStateNoneSelect", 0);
@@ -1225,7 +1225,7 @@ namespace ProgramatorII
             if (Language.tCheckboxAction0 == "" || Language.tCheckboxAction0 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcheckboxAction0", 3);
+                tr.AddTestStatus("Missing text: tcheckboxAction0", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcheckboxAction0", 0);
@@ -1235,7 +1235,7 @@ namespace ProgramatorII
             if (Language.tCheckboxAction1 == "" || Language.tCheckboxAction1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcheckboxAction1", 3);
+                tr.AddTestStatus("Missing text: tcheckboxAction1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcheckboxAction1", 0);
@@ -1245,7 +1245,7 @@ namespace ProgramatorII
             if (Language.tCheckboxAction2 == "" || Language.tCheckboxAction2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcheckboxAction2", 3);
+                tr.AddTestStatus("Missing text: tcheckboxAction2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcheckboxAction2", 0);
@@ -1255,7 +1255,7 @@ namespace ProgramatorII
             if (Language.tCheckboxAction3 == "" || Language.tCheckboxAction3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcheckboxAction3", 3);
+                tr.AddTestStatus("Missing text: tcheckboxAction3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcheckboxAction3", 0);
@@ -1265,7 +1265,7 @@ namespace ProgramatorII
             if (Language.tCheckboxAction4 == "" || Language.tCheckboxAction4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcheckboxAction4", 3);
+                tr.AddTestStatus("Missing text: tcheckboxAction4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcheckboxAction4", 0);
@@ -1276,7 +1276,7 @@ namespace ProgramatorII
             if (Language.tCheckboxAction5 == "" || Language.tCheckboxAction5 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcheckboxAction5", 3);
+                tr.AddTestStatus("Missing text: tcheckboxAction5", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcheckboxAction5", 0);
@@ -1290,7 +1290,7 @@ namespace ProgramatorII
                 tr.IncreaseWrongTestCount();
                 // Spelled differently from the member name, so keep it in step by hand if tStart
                 // is renamed.
-                tr.AddTestStatus("Missing text: start", 3);
+                tr.AddTestStatus("Missing text: start", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: start", 0);
@@ -1301,7 +1301,7 @@ namespace ProgramatorII
             if (Language.tTabPage1 == "" || Language.tTabPage1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTabPage1", 3);
+                tr.AddTestStatus("Missing text: tTabPage1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTabPage1", 0);
@@ -1311,7 +1311,7 @@ namespace ProgramatorII
             if (Language.tTabPage2 == "" || Language.tTabPage2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTabPage2", 3);
+                tr.AddTestStatus("Missing text: tTabPage2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTabPage2", 0);
@@ -1321,7 +1321,7 @@ namespace ProgramatorII
             if (Language.tTabPage3 == "" || Language.tTabPage3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTabPage3", 3);
+                tr.AddTestStatus("Missing text: tTabPage3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTabPage3", 0);
@@ -1331,7 +1331,7 @@ namespace ProgramatorII
             if (Language.tTabPage4 == "" || Language.tTabPage4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tTabPage4", 3);
+                tr.AddTestStatus("Missing text: tTabPage4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tTabPage4", 0);
@@ -1343,7 +1343,7 @@ namespace ProgramatorII
             if (Language.tOpen == "" || Language.tOpen == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tOpen", 3);
+                tr.AddTestStatus("Missing text: tOpen", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tOpen", 0);
@@ -1353,7 +1353,7 @@ namespace ProgramatorII
             if (Language.tClose == "" || Language.tClose == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tClose", 3);
+                tr.AddTestStatus("Missing text: tClose", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tClose", 0);
@@ -1363,7 +1363,7 @@ namespace ProgramatorII
             if (Language.tConnect == "" || Language.tConnect == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tConnect", 3);
+                tr.AddTestStatus("Missing text: tConnect", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tConnect", 0);
@@ -1373,7 +1373,7 @@ namespace ProgramatorII
             if (Language.tDisconnect == "" || Language.tDisconnect == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tDisconnect", 3);
+                tr.AddTestStatus("Missing text: tDisconnect", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tDisconnect", 0);
@@ -1385,7 +1385,7 @@ namespace ProgramatorII
             if (Language.tserialPortOpen == "" || Language.tserialPortOpen == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tserialPortOpen", 3);
+                tr.AddTestStatus("Missing text: tserialPortOpen", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tserialPortOpen", 0);
@@ -1395,7 +1395,7 @@ namespace ProgramatorII
             if (Language.tserialPortClose == "" || Language.tserialPortClose == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tserialPortClose", 3);
+                tr.AddTestStatus("Missing text: tserialPortClose", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tserialPortClose", 0);
@@ -1405,7 +1405,7 @@ namespace ProgramatorII
             if (Language.tjtdaConnect == "" || Language.tjtdaConnect == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tjtdaConnect", 3);
+                tr.AddTestStatus("Missing text: tjtdaConnect", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tjtdaConnect", 0);
@@ -1415,7 +1415,7 @@ namespace ProgramatorII
             if (Language.tjtdaDisconnect == "" || Language.tjtdaDisconnect == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tjtdaDisconnect", 3);
+                tr.AddTestStatus("Missing text: tjtdaDisconnect", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tjtdaDisconnect", 0);
@@ -1426,7 +1426,7 @@ namespace ProgramatorII
             if (Language.tchannelA == "" || Language.tchannelA == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tchannelA", 3);
+                tr.AddTestStatus("Missing text: tchannelA", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tchannelA", 0);
@@ -1436,7 +1436,7 @@ namespace ProgramatorII
             if (Language.tchannelB == "" || Language.tchannelB == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tchannelB", 3);
+                tr.AddTestStatus("Missing text: tchannelB", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tchannelB", 0);
@@ -1446,7 +1446,7 @@ namespace ProgramatorII
             if (Language.tmikroKernelA == "" || Language.tmikroKernelA == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmikroKernelA", 3);
+                tr.AddTestStatus("Missing text: tmikroKernelA", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmikroKernelA", 0);
@@ -1456,7 +1456,7 @@ namespace ProgramatorII
             if (Language.tmikroKernelB == "" || Language.tmikroKernelB == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmikroKernelB", 3);
+                tr.AddTestStatus("Missing text: tmikroKernelB", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmikroKernelB", 0);
@@ -1466,7 +1466,7 @@ namespace ProgramatorII
             if (Language.tmikroKernelC == "" || Language.tmikroKernelC == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tmikroKernelC", 3);
+                tr.AddTestStatus("Missing text: tmikroKernelC", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tmikroKernelC", 0);
@@ -1478,7 +1478,7 @@ namespace ProgramatorII
             if (Language.tinformation1 == "" || Language.tinformation1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation1", 3);
+                tr.AddTestStatus("Missing text: tinformation1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation1", 0);
@@ -1488,7 +1488,7 @@ namespace ProgramatorII
             if (Language.tinformation2 == "" || Language.tinformation2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation2", 3);
+                tr.AddTestStatus("Missing text: tinformation2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation2", 0);
@@ -1498,7 +1498,7 @@ namespace ProgramatorII
             if (Language.tinformation3 == "" || Language.tinformation3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation3", 3);
+                tr.AddTestStatus("Missing text: tinformation3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation3", 0);
@@ -1508,7 +1508,7 @@ namespace ProgramatorII
             if (Language.tinformation4 == "" || Language.tinformation4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation4", 3);
+                tr.AddTestStatus("Missing text: tinformation4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation4", 0);
@@ -1520,7 +1520,7 @@ namespace ProgramatorII
             if (Language.tinformation5a == "" || Language.tinformation5a == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation5a", 3);
+                tr.AddTestStatus("Missing text: tinformation5a", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation5a", 0);
@@ -1530,7 +1530,7 @@ namespace ProgramatorII
             if (Language.tinformation5b == "" || Language.tinformation5b == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation5b", 3);
+                tr.AddTestStatus("Missing text: tinformation5b", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation5b", 0);
@@ -1540,7 +1540,7 @@ namespace ProgramatorII
             if (Language.tinformation6 == "" || Language.tinformation6 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation6", 3);
+                tr.AddTestStatus("Missing text: tinformation6", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation6", 0);
@@ -1550,7 +1550,7 @@ namespace ProgramatorII
             if (Language.tinformation7 == "" || Language.tinformation7 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation7", 3);
+                tr.AddTestStatus("Missing text: tinformation7", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation7", 0);
@@ -1560,7 +1560,7 @@ namespace ProgramatorII
             if (Language.tinformation8 == "" || Language.tinformation8 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation8", 3);
+                tr.AddTestStatus("Missing text: tinformation8", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation8", 0);
@@ -1570,7 +1570,7 @@ namespace ProgramatorII
             if (Language.tinformation9 == "" || Language.tinformation9 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation9", 3);
+                tr.AddTestStatus("Missing text: tinformation9", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation9", 0);
@@ -1580,7 +1580,7 @@ namespace ProgramatorII
             if (Language.tinformation10 == "" || Language.tinformation10 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation10", 3);
+                tr.AddTestStatus("Missing text: tinformation10", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation10", 0);
@@ -1590,7 +1590,7 @@ namespace ProgramatorII
             if (Language.tinformation11 == "" || Language.tinformation11 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation11", 3);
+                tr.AddTestStatus("Missing text: tinformation11", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation11", 0);
@@ -1600,7 +1600,7 @@ namespace ProgramatorII
             if (Language.tinformation12 == "" || Language.tinformation12 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation12", 3);
+                tr.AddTestStatus("Missing text: tinformation12", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation12", 0);
@@ -1610,7 +1610,7 @@ namespace ProgramatorII
             if (Language.tinformation13 == "" || Language.tinformation13 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation13", 3);
+                tr.AddTestStatus("Missing text: tinformation13", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation13", 0);
@@ -1621,7 +1621,7 @@ namespace ProgramatorII
             if (Language.tinformation14a == "" || Language.tinformation14a == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation14a", 3);
+                tr.AddTestStatus("Missing text: tinformation14a", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation14a", 0);
@@ -1631,7 +1631,7 @@ namespace ProgramatorII
             if (Language.tinformation14b == "" || Language.tinformation14b == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation14b", 3);
+                tr.AddTestStatus("Missing text: tinformation14b", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation14b", 0);
@@ -1641,7 +1641,7 @@ namespace ProgramatorII
             if (Language.tinformation15 == "" || Language.tinformation15 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation15", 3);
+                tr.AddTestStatus("Missing text: tinformation15", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation15", 0);
@@ -1651,7 +1651,7 @@ namespace ProgramatorII
             if (Language.tinformation16 == "" || Language.tinformation16 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation16", 3);
+                tr.AddTestStatus("Missing text: tinformation16", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation16", 0);
@@ -1661,7 +1661,7 @@ namespace ProgramatorII
             if (Language.tinformation17 == "" || Language.tinformation17 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation17", 3);
+                tr.AddTestStatus("Missing text: tinformation17", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation17", 0);
@@ -1672,7 +1672,7 @@ namespace ProgramatorII
             if (Language.tinformation18 == "" || Language.tinformation18 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tinformation18", 3);
+                tr.AddTestStatus("Missing text: tinformation18", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tinformation18", 0);
@@ -1684,7 +1684,7 @@ namespace ProgramatorII
             if (Language.tconnected == "" || Language.tconnected == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tconnected", 3);
+                tr.AddTestStatus("Missing text: tconnected", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tconnected", 0);
@@ -1694,7 +1694,7 @@ namespace ProgramatorII
             if (Language.terror == "" || Language.terror == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: terror", 3);
+                tr.AddTestStatus("Missing text: terror", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: terror", 0);
@@ -1704,7 +1704,7 @@ namespace ProgramatorII
             if (Language.tnotavailable == "" || Language.tnotavailable == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tnotavailable", 3);
+                tr.AddTestStatus("Missing text: tnotavailable", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tnotavailable", 0);
@@ -1714,7 +1714,7 @@ namespace ProgramatorII
             if (Language.trefresh == "" || Language.trefresh == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: trefresh", 3);
+                tr.AddTestStatus("Missing text: trefresh", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: trefresh", 0);
@@ -1724,7 +1724,7 @@ namespace ProgramatorII
             if (Language.tsaveDiagnostic == "" || Language.tsaveDiagnostic == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tsaveDiagnostic", 3);
+                tr.AddTestStatus("Missing text: tsaveDiagnostic", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tsaveDiagnostic", 0);
@@ -1734,7 +1734,7 @@ namespace ProgramatorII
             if (Language.tsave == "" || Language.tsave == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tsave", 3);
+                tr.AddTestStatus("Missing text: tsave", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tsave", 0);
@@ -1747,7 +1747,7 @@ namespace ProgramatorII
             if (Language.tusersLevel == "" || Language.tusersLevel == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tusersLevel", 3);
+                tr.AddTestStatus("Missing text: tusersLevel", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tusersLevel", 0);
@@ -1757,7 +1757,7 @@ namespace ProgramatorII
             if (Language.tuAdmin == "" || Language.tuAdmin == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tuAdmin", 3);
+                tr.AddTestStatus("Missing text: tuAdmin", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tuAdmin", 0);
@@ -1767,7 +1767,7 @@ namespace ProgramatorII
             if (Language.tuUser == "" || Language.tuUser == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tuUser", 3);
+                tr.AddTestStatus("Missing text: tuUser", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tuUser", 0);
@@ -1777,7 +1777,7 @@ namespace ProgramatorII
             if (Language.tuProduce == "" || Language.tuProduce == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tuProduce", 3);
+                tr.AddTestStatus("Missing text: tuProduce", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tuProduce", 0);
@@ -1787,7 +1787,7 @@ namespace ProgramatorII
             if (Language.tuMaintenance == "" || Language.tuMaintenance == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tuMaintenance", 3);
+                tr.AddTestStatus("Missing text: tuMaintenance", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tuMaintenance", 0);
@@ -1797,7 +1797,7 @@ namespace ProgramatorII
             if (Language.tuService == "" || Language.tuService == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tuService", 3);
+                tr.AddTestStatus("Missing text: tuService", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tuService", 0);
@@ -1809,7 +1809,7 @@ namespace ProgramatorII
             if (Language.tDevice == "" || Language.tDevice == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tDevice", 3);
+                tr.AddTestStatus("Missing text: tDevice", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tDevice", 0);
@@ -1819,7 +1819,7 @@ namespace ProgramatorII
             if (Language.tUnit == "" || Language.tUnit == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tUnit", 3);
+                tr.AddTestStatus("Missing text: tUnit", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tUnit", 0);
@@ -1829,7 +1829,7 @@ namespace ProgramatorII
             if (Language.tConfiguration == "" || Language.tConfiguration == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tConfiguration", 3);
+                tr.AddTestStatus("Missing text: tConfiguration", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tConfiguration", 0);
@@ -1839,7 +1839,7 @@ namespace ProgramatorII
             if (Language.tchannel == "" || Language.tchannel == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tchannel", 3);
+                tr.AddTestStatus("Missing text: tchannel", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tchannel", 0);
@@ -1849,7 +1849,7 @@ namespace ProgramatorII
             if (Language.tcontinue == "" || Language.tcontinue == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tcontinue", 3);
+                tr.AddTestStatus("Missing text: tcontinue", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tcontinue", 0);
@@ -1859,7 +1859,7 @@ namespace ProgramatorII
             if (Language.tjldr == "" || Language.tjldr == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tjldr", 3);
+                tr.AddTestStatus("Missing text: tjldr", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tjldr", 0);
@@ -1869,7 +1869,7 @@ namespace ProgramatorII
             if (Language.tstate == "" || Language.tstate == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tstate", 3);
+                tr.AddTestStatus("Missing text: tstate", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tstate", 0);
@@ -1879,7 +1879,7 @@ namespace ProgramatorII
             if (Language.tlog == "" || Language.tlog == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tlog", 3);
+                tr.AddTestStatus("Missing text: tlog", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tlog", 0);
@@ -1891,7 +1891,7 @@ namespace ProgramatorII
             if (Language.toldPassword == "" || Language.toldPassword == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: toldPassword", 3);
+                tr.AddTestStatus("Missing text: toldPassword", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: toldPassword", 0);
@@ -1901,7 +1901,7 @@ namespace ProgramatorII
             if (Language.tnewPassword == "" || Language.tnewPassword == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tnewPassword", 3);
+                tr.AddTestStatus("Missing text: tnewPassword", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tnewPassword", 0);
@@ -1911,7 +1911,7 @@ namespace ProgramatorII
             if (Language.tconfirmation == "" || Language.tconfirmation == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tconfirmation", 3);
+                tr.AddTestStatus("Missing text: tconfirmation", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tconfirmation", 0);
@@ -1921,7 +1921,7 @@ namespace ProgramatorII
             if (Language.tpasswordTitle == "" || Language.tpasswordTitle == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tpasswordTitle", 3);
+                tr.AddTestStatus("Missing text: tpasswordTitle", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tpasswordTitle", 0);
@@ -1933,7 +1933,7 @@ namespace ProgramatorII
             if (Language.tabout == "" || Language.tabout == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tabout", 3);
+                tr.AddTestStatus("Missing text: tabout", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tabout", 0);
@@ -1942,7 +1942,7 @@ namespace ProgramatorII
             if (Language.thelp == "" || Language.thelp == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: thelp", 3);
+                tr.AddTestStatus("Missing text: thelp", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: thelp", 0);
@@ -1952,7 +1952,7 @@ namespace ProgramatorII
             if (Language.tloginTitle == "" || Language.tloginTitle == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tloginTitle", 3);
+                tr.AddTestStatus("Missing text: tloginTitle", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tloginTitle", 0);
@@ -1963,7 +1963,7 @@ namespace ProgramatorII
             if (Language.texpirationDate == "" || Language.texpirationDate == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: texpirationDate", 3);
+                tr.AddTestStatus("Missing text: texpirationDate", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: texpirationDate", 0);
@@ -1973,7 +1973,7 @@ namespace ProgramatorII
             if (Language.tunlimited == "" || Language.tunlimited == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tunlimited", 3);
+                tr.AddTestStatus("Missing text: tunlimited", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tunlimited", 0);
@@ -1985,7 +1985,7 @@ namespace ProgramatorII
             if (Language.tbtnWrite1 == "" || Language.tbtnWrite1 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tbtnWrite1", 3);
+                tr.AddTestStatus("Missing text: tbtnWrite1", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tbtnWrite1", 0);
@@ -1995,7 +1995,7 @@ namespace ProgramatorII
             if (Language.tbtnWrite2 == "" || Language.tbtnWrite2 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tbtnWrite2", 3);
+                tr.AddTestStatus("Missing text: tbtnWrite2", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tbtnWrite2", 0);
@@ -2005,7 +2005,7 @@ namespace ProgramatorII
             if (Language.tbtnWrite3 == "" || Language.tbtnWrite3 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tbtnWrite3", 3);
+                tr.AddTestStatus("Missing text: tbtnWrite3", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tbtnWrite3", 0);
@@ -2015,7 +2015,7 @@ namespace ProgramatorII
             if (Language.tbtnWrite4 == "" || Language.tbtnWrite4 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tbtnWrite4", 3);
+                tr.AddTestStatus("Missing text: tbtnWrite4", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tbtnWrite4", 0);
@@ -2025,7 +2025,7 @@ namespace ProgramatorII
             if (Language.tbtnWrite5 == "" || Language.tbtnWrite5 == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tbtnWrite5", 3);
+                tr.AddTestStatus("Missing text: tbtnWrite5", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tbtnWrite5", 0);
@@ -2036,7 +2036,7 @@ namespace ProgramatorII
             if (Language.tswVersion == "" || Language.tswVersion == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tswVersion", 3);
+                tr.AddTestStatus("Missing text: tswVersion", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tswVersion", 0);
@@ -2048,7 +2048,7 @@ namespace ProgramatorII
             if (Language.tfirstStep == "" || Language.tfirstStep == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tfirstStep", 3);
+                tr.AddTestStatus("Missing text: tfirstStep", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tfirstStep", 0);
@@ -2058,7 +2058,7 @@ namespace ProgramatorII
             if (Language.tsecondStep == "" || Language.tsecondStep == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tsecondStep", 3);
+                tr.AddTestStatus("Missing text: tsecondStep", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tsecondStep", 0);
@@ -2068,7 +2068,7 @@ namespace ProgramatorII
             if (Language.tthirdStep == "" || Language.tthirdStep == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tthirdStep", 3);
+                tr.AddTestStatus("Missing text: tthirdStep", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tthirdStep", 0);
@@ -2078,7 +2078,7 @@ namespace ProgramatorII
             if (Language.tthirdStepInfoA == "" || Language.tthirdStepInfoA == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tthirdStepInfoA", 3);
+                tr.AddTestStatus("Missing text: tthirdStepInfoA", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tthirdStepInfoA", 0);
@@ -2088,7 +2088,7 @@ namespace ProgramatorII
             if (Language.tthirdStepInfoB == "" || Language.tthirdStepInfoB == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tthirdStepInfoB", 3);
+                tr.AddTestStatus("Missing text: tthirdStepInfoB", raport.ErrorProgress);
             } else
             {
                 tr.AddTestStatus("Exists text: tthirdStepInfoB", 0);
@@ -2101,7 +2101,7 @@ namespace ProgramatorII
             if (Language.tthirdStepInfoC == "" || Language.tthirdStepInfoC == null)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing text: tthirdStepInfoC", 3);
+                tr.AddTestStatus("Missing text: tthirdStepInfoC", raport.ErrorProgress);
             }
             else
             {

@@ -29,7 +29,7 @@ namespace ProgramatorII
             if (lf.StartPosition != FormStartPosition.CenterParent)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Start position isn't center parent", 3);
+                tr.AddTestStatus("Start position isn't center parent", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Start position is center parent", 0);
@@ -38,7 +38,7 @@ namespace ProgramatorII
             if (lf.AutoSize)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Form size has autosize set to true", 3);
+                tr.AddTestStatus("Form size has autosize set to true", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Autosize is false", 0);
@@ -47,7 +47,7 @@ namespace ProgramatorII
             if (lf.FormBorderStyle != FormBorderStyle.FixedSingle)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Form has bad border style", 3);
+                tr.AddTestStatus("Form has bad border style", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Good forms border style", 0);
@@ -56,7 +56,7 @@ namespace ProgramatorII
             if (lf.MaximizeBox)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Form shows maximaze box", 3);
+                tr.AddTestStatus("Form shows maximaze box", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Maximaze box is hidden", 0);
@@ -65,7 +65,7 @@ namespace ProgramatorII
             if (!lf.btnCancel.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Cancel button isn't eneabled", 3);
+                tr.AddTestStatus("Cancel button isn't eneabled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Cancel button is enabled", 0);
@@ -74,7 +74,7 @@ namespace ProgramatorII
             if (!lf.btnCancel.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Cancel button isn't visibled", 3);
+                tr.AddTestStatus("Cancel button isn't visibled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Cancel button is visibled", 0);
@@ -83,7 +83,7 @@ namespace ProgramatorII
             if (!lf.btnLicense.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License button isn't enabled", 3);
+                tr.AddTestStatus("License button isn't enabled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License button is enabled", 0);
@@ -92,7 +92,7 @@ namespace ProgramatorII
             if (!lf.btnLicense.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License button isn't visibled", 3);
+                tr.AddTestStatus("License button isn't visibled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License button is visibled", 0);
@@ -101,7 +101,7 @@ namespace ProgramatorII
             if (!lf.btnLogin.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Login button isn't enabled", 3);
+                tr.AddTestStatus("Login button isn't enabled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Login button is enabled", 0);
@@ -110,7 +110,7 @@ namespace ProgramatorII
             if (!lf.btnLogin.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Login button isn't visibled", 3);
+                tr.AddTestStatus("Login button isn't visibled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Login button is visibled", 0);
@@ -119,7 +119,7 @@ namespace ProgramatorII
             if (!lf.tBPassword.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Text box for password isn't visibled", 3);
+                tr.AddTestStatus("Text box for password isn't visibled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Text box for password is visibled", 0);
@@ -128,7 +128,7 @@ namespace ProgramatorII
             if (!lf.tBPassword.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Text box for password isn't enabled", 3);
+                tr.AddTestStatus("Text box for password isn't enabled", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Text box for password is enabled", 0);
@@ -139,7 +139,7 @@ namespace ProgramatorII
             if(lf.lLicenseState.Text.StartsWith("t_") || lf.lLicenseState.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lLicenseState hasn't assigned text", 3);
+                tr.AddTestStatus("lLicenseState hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lLicenseState has assigned text", 0);
@@ -148,7 +148,7 @@ namespace ProgramatorII
             if (lf.lLicenseName.Text.StartsWith("t_") || lf.lLicenseName.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lLicenseName hasn't assigned text", 3);
+                tr.AddTestStatus("lLicenseName hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lLicenseName has assigned text", 0);
@@ -157,7 +157,7 @@ namespace ProgramatorII
             if (lf.lLicenseCompany.Text.StartsWith("t_") || lf.lLicenseCompany.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lLicenseCompany hasn't assigned text", 3);
+                tr.AddTestStatus("lLicenseCompany hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lLicenseCompany has assigned text", 0);
@@ -166,7 +166,7 @@ namespace ProgramatorII
             if (lf.lLicensePassword.Text.StartsWith("t_") || lf.lLicensePassword.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lLicensePassword hasn't assigned text", 3);
+                tr.AddTestStatus("lLicensePassword hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lLicensePassword has assigned text", 0);
@@ -175,7 +175,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text.StartsWith("t_") || lf.lSelectedLincense.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense hasn't assigned text", 3);
+                tr.AddTestStatus("lSelectedLincense hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has assigned text", 0);
@@ -184,7 +184,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text.StartsWith("t_") || lf.lSelectedName.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName hasn't assigned text", 3);
+                tr.AddTestStatus("lSelectedName hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has assigned text", 0);
@@ -193,7 +193,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text.StartsWith("t_") || lf.lSelectedCompany.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany hasn't assigned text", 3);
+                tr.AddTestStatus("lSelectedCompany hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has assigned text", 0);
@@ -203,7 +203,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword hasn't some text", 3);
+                tr.AddTestStatus("tBPassword hasn't some text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has some text", 0);
@@ -214,7 +214,7 @@ namespace ProgramatorII
             if (lf.btnLogin.Text.StartsWith("b_") || lf.btnLogin.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnLogin hasn't assigned text", 3);
+                tr.AddTestStatus("btnLogin hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("btnLogin has assigned text", 0);
@@ -223,7 +223,7 @@ namespace ProgramatorII
             if (lf.btnLicense.Text.StartsWith("b_") || lf.btnLicense.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnLicense hasn't assigned text", 3);
+                tr.AddTestStatus("btnLicense hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("btnLicense has assigned text", 0);
@@ -232,7 +232,7 @@ namespace ProgramatorII
             if (lf.btnCancel.Text.StartsWith("b_") || lf.btnCancel.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnCancel hasn't assigned text", 3);
+                tr.AddTestStatus("btnCancel hasn't assigned text", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("btnCancel has assigned text", 0);
@@ -249,7 +249,7 @@ namespace ProgramatorII
             if (us.GetCorrectBufferedLicenseState()) 
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("User has set information about buffered license", 3);
+                tr.AddTestStatus("User has set information about buffered license", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("User hasn't set information about buffered license", 0);
@@ -258,7 +258,7 @@ namespace ProgramatorII
             if (us.GetCorrectLoginState())
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("User has set information about login license", 3);
+                tr.AddTestStatus("User has set information about login license", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("User hasn't set information about login license", 0);
@@ -267,7 +267,7 @@ namespace ProgramatorII
             if (us.GetUserUID() != User.USERID.NONE)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("User has set other UID than NONE - User UID is: " + us.GetUserUID().ToString(), 3);
+                tr.AddTestStatus("User has set other UID than NONE - User UID is: " + us.GetUserUID().ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("User has set UID NONE", 0);
@@ -294,7 +294,7 @@ namespace ProgramatorII
             if (result != 0)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to good ULS file", 0);
@@ -304,7 +304,7 @@ namespace ProgramatorII
             if (result != 1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("ULS hash bad HASH code, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("ULS hash bad HASH code, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to ULS file with bad hash", 0);
@@ -314,7 +314,7 @@ namespace ProgramatorII
             if (result != 2)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("ULS is for other sw, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("ULS is for other sw, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to ULS file for other sw", 0);
@@ -324,7 +324,7 @@ namespace ProgramatorII
             if (result != 3)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("ULS has big size, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("ULS has big size, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to ULS file with big size", 0);
@@ -336,7 +336,7 @@ namespace ProgramatorII
             if (result != 4)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("ULS has other extension, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("ULS has other extension, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to ULS file with other extension", 0);
@@ -347,7 +347,7 @@ namespace ProgramatorII
             if (result != 5)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("ULS doesn't exist, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("ULS doesn't exist, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to ULS file which doesn't exist", 0);
@@ -359,7 +359,7 @@ namespace ProgramatorII
             if (result != 8)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("ULS is expired, but result is other than was expected. Result was: " + result.ToString(), 3);
+                tr.AddTestStatus("ULS is expired, but result is other than was expected. Result was: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to expired ULS file", 0);
@@ -386,7 +386,7 @@ namespace ProgramatorII
             if (!result.Contains("OK"))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, 3);
+                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to good ULS file", 0);
@@ -397,7 +397,7 @@ namespace ProgramatorII
             if (loginResult != 1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, password is OK - DEFAULT, but result is other than was expected. Result was: " + loginResult.ToString(), 3);
+                tr.AddTestStatus("License file is OK, password is OK - DEFAULT, but result is other than was expected. Result was: " + loginResult.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result for login with good password", 0);
@@ -409,7 +409,7 @@ namespace ProgramatorII
             if (!result.Contains("OK"))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, 3);
+                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to good ULS file", 0);
@@ -420,7 +420,7 @@ namespace ProgramatorII
             if (loginResult != 0)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, password is OK - OTHER, but result is other than was expected. Result was: " + loginResult.ToString(), 3);
+                tr.AddTestStatus("License file is OK, password is OK - OTHER, but result is other than was expected. Result was: " + loginResult.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result for login with bad password", 0);
@@ -436,7 +436,7 @@ namespace ProgramatorII
             if (!result.Contains("OK"))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, 3);
+                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to good ULS file", 0);
@@ -448,7 +448,7 @@ namespace ProgramatorII
             if (loginResult != 4)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, password is OK - OTHER, but result is other than was expected for incorrectly buffered license file. Result was: " + loginResult.ToString(), 3);
+                tr.AddTestStatus("License file is OK, password is OK - OTHER, but result is other than was expected for incorrectly buffered license file. Result was: " + loginResult.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result for login without buffered license file", 0);
@@ -461,7 +461,7 @@ namespace ProgramatorII
             if (!result.Contains("OK"))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, 3);
+                tr.AddTestStatus("License file is OK, but result is other than was expected. Result was: " + result, raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct reaction to good ULS file", 0);
@@ -471,7 +471,7 @@ namespace ProgramatorII
             if (loginResult != 5)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License file is OK, password is OK - OTHER, but result is other than was expected for already logged user. Result was: " + loginResult.ToString(), 3);
+                tr.AddTestStatus("License file is OK, password is OK - OTHER, but result is other than was expected for already logged user. Result was: " + loginResult.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result for login wtih alreadz logged user", 0);
@@ -507,7 +507,7 @@ namespace ProgramatorII
             if (result != "OK")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for OK state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for OK state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for good ULS file", 0);
@@ -515,7 +515,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -524,7 +524,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != (loginToTest.licNameBuff + " " + loginToTest.licSurnameBuff))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -532,7 +532,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != loginToTest.licCompanyBuff)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -541,7 +541,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -551,7 +551,7 @@ namespace ProgramatorII
             if (!bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License isn't correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License isn't correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License is correct buffered", 0);
@@ -562,7 +562,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login", 0);
@@ -584,7 +584,7 @@ namespace ProgramatorII
             if (result != Language.tMessage7)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for bad hash state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for bad hash state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for ULS file with bad hash", 0);
@@ -594,7 +594,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateNoneSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -602,7 +602,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -610,7 +610,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -619,7 +619,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -630,7 +630,7 @@ namespace ProgramatorII
             if (bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License is correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct buffered, what is correct for this state", 0);
@@ -640,7 +640,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login, what is correct for this state", 0);
@@ -657,7 +657,7 @@ namespace ProgramatorII
             if (result != Language.tMessage8)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for other sw state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for other sw state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for ULS file for other software", 0);
@@ -665,7 +665,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateNoneSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -673,7 +673,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -681,7 +681,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -689,7 +689,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -698,7 +698,7 @@ namespace ProgramatorII
             if (bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License is correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct buffered, what is good for this state", 0);
@@ -707,7 +707,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login, what is good for this state", 0);
@@ -724,7 +724,7 @@ namespace ProgramatorII
             if (result != Language.tMessage9)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for big size state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for big size state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for ULS file with big size", 0);
@@ -732,7 +732,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateNoneSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -740,7 +740,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -748,7 +748,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -756,7 +756,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -765,7 +765,7 @@ namespace ProgramatorII
             if (bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License is correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct buffered, what is good for this state", 0);
@@ -774,7 +774,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login, what is good for this state", 0);
@@ -793,7 +793,7 @@ namespace ProgramatorII
             if (result != Language.tMessage10)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for other extension state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for other extension state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for ULS file with other extension", 0);
@@ -801,7 +801,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateNoneSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -809,7 +809,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -817,7 +817,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -825,7 +825,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -834,7 +834,7 @@ namespace ProgramatorII
             if (bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License is correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct buffered, what is good for this state", 0);
@@ -843,7 +843,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login, what is good for this state", 0);
@@ -861,7 +861,7 @@ namespace ProgramatorII
             if (result != Language.tMessage11)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for doesn't exist state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for doesn't exist state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for ULS file which doesn't exist", 0);
@@ -869,7 +869,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateNoneSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -877,7 +877,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -885,7 +885,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -893,7 +893,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -902,7 +902,7 @@ namespace ProgramatorII
             if (bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License is correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct buffered, what is good for this state", 0);
@@ -911,7 +911,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login, what is good for this state", 0);
@@ -930,7 +930,7 @@ namespace ProgramatorII
             if (result != Language.tMessage13)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad result for expired state. Result is: " + result.ToString(), 3);
+                tr.AddTestStatus("Bad result for expired state. Result is: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("Correct result from OpenLicenseFile for good ULS file which is expired", 0);
@@ -938,7 +938,7 @@ namespace ProgramatorII
             if (lf.lSelectedLincense.Text != Language.tLicenseStateNoneSelect)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedLincense has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedLincense has good text for situation: " + result.ToString(), 0);
@@ -946,7 +946,7 @@ namespace ProgramatorII
             if (lf.lSelectedName.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedName has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedName has good text for situation: " + result.ToString(), 0);
@@ -954,7 +954,7 @@ namespace ProgramatorII
             if (lf.lSelectedCompany.Text != Language.tNoneType1)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("lSelectedCompany has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("lSelectedCompany has good text for situation: " + result.ToString(), 0);
@@ -962,7 +962,7 @@ namespace ProgramatorII
             if (lf.tBPassword.Text != "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), 3);
+                tr.AddTestStatus("tBPassword has bad text for situation: " + result.ToString(), raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("tBPassword has good text for situation: " + result.ToString(), 0);
@@ -971,7 +971,7 @@ namespace ProgramatorII
             if (bufLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct buffered, what means error for this state", 3);
+                tr.AddTestStatus("License is correct buffered, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct buffered, what is good for this state", 0);
@@ -980,7 +980,7 @@ namespace ProgramatorII
             if (loginLicState)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("License is correct login, what means error for this state", 3);
+                tr.AddTestStatus("License is correct login, what means error for this state", raport.ErrorProgress);
             }
             else
                 tr.AddTestStatus("License isn't correct login, what is good for this state", 0);

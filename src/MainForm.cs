@@ -2707,7 +2707,7 @@ namespace ProgramatorII
             int count = 0;
 
             // set default data
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < allPorts.Length; i++)
             {
                 allPorts[i] = "COMxx";
             }

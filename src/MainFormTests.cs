@@ -31,7 +31,7 @@ namespace ProgramatorII
             if (!Directory.Exists(Settings.applicationPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing directory for loading data (applicationPath)", 3);
+                tr.AddTestStatus("Missing directory for loading data (applicationPath)", raport.ErrorProgress);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.appConfPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in applicationPath (telsariaconf.xml)", 3);
+                tr.AddTestStatus("Missing file in applicationPath (telsariaconf.xml)", raport.ErrorProgress);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.appConfCodePath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in applicationPath (telsariaconfcode.bin)", 3);
+                tr.AddTestStatus("Missing file in applicationPath (telsariaconfcode.bin)", raport.ErrorProgress);
             }
             else
             {
@@ -69,7 +69,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.appUserPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in applicationPath (progvzuser.xml)", 3);
+                tr.AddTestStatus("Missing file in applicationPath (progvzuser.xml)", raport.ErrorProgress);
             }
             else
             {
@@ -80,7 +80,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.appBugPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in applicationPath (progvzbugs.xml)", 3);
+                tr.AddTestStatus("Missing file in applicationPath (progvzbugs.xml)", raport.ErrorProgress);
             }
             else
             {
@@ -107,7 +107,7 @@ namespace ProgramatorII
                 if (nodeReleaseConf == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing releaseConf in appConfPath", 3);
+                    tr.AddTestStatus("Missing releaseConf in appConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -119,7 +119,7 @@ namespace ProgramatorII
                 if (nodeVersionConf == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing versionConf in appConfPath", 3);
+                    tr.AddTestStatus("Missing versionConf in appConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -131,7 +131,7 @@ namespace ProgramatorII
                 if (nodeMinVersionApp == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing minVersionApp in appConfPath", 3);
+                    tr.AddTestStatus("Missing minVersionApp in appConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace ProgramatorII
                 if (nodeAvailableLanguages == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing language in appConfPath", 3);
+                    tr.AddTestStatus("Missing language in appConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -162,7 +162,7 @@ namespace ProgramatorII
                 // The wrong count must rise by the same amount as the test count, so the skipped
                 // node checks appear as failures rather than disappearing.
                 tr.ChangeWrongTestCount(4);
-                tr.AddTestStatus("(4x ERROR) Missing file telsariaconf.xml for check", 3);
+                tr.AddTestStatus("(4x ERROR) Missing file telsariaconf.xml for check", raport.ErrorProgress);
             }
 
             // Test existence of nodes - open file progvzuser.xml
@@ -179,7 +179,7 @@ namespace ProgramatorII
                 if (nodeSelectedLanguage == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing selectedLanguage in appUserPath", 3);
+                    tr.AddTestStatus("Missing selectedLanguage in appUserPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace ProgramatorII
                 if (nodeLastLicenseFile == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing lastLicenseFile in appUserPath", 3);
+                    tr.AddTestStatus("Missing lastLicenseFile in appUserPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -204,7 +204,7 @@ namespace ProgramatorII
                 // must match the number of checks in the branch above.
                 tr.ChangeTestCount(2);
                 tr.ChangeWrongTestCount(2);
-                tr.AddTestStatus("(2x ERROR) Missing file in applicationPath progvzuser.xml for check", 3);
+                tr.AddTestStatus("(2x ERROR) Missing file in applicationPath progvzuser.xml for check", raport.ErrorProgress);
             }
 
             // Test existence of nodes - open file progvzbugs.xml
@@ -220,7 +220,7 @@ namespace ProgramatorII
                 if (nodeBugs == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing LastChange in appBugPath", 3);
+                    tr.AddTestStatus("Missing LastChange in appBugPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace ProgramatorII
                 if (nodeBugsCount == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing Count in appBugPath", 3);
+                    tr.AddTestStatus("Missing Count in appBugPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -246,7 +246,7 @@ namespace ProgramatorII
                 if (nodeBugsList == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing BugList in appBugPath", 3);
+                    tr.AddTestStatus("Missing BugList in appBugPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace ProgramatorII
                 // in step with the branch above.
                 tr.ChangeTestCount(3);
                 tr.ChangeWrongTestCount(3);
-                tr.AddTestStatus("(3x ERROR) Missing file progvzbugs.xml for check", 3);
+                tr.AddTestStatus("(3x ERROR) Missing file progvzbugs.xml for check", raport.ErrorProgress);
             }
         }
 
@@ -276,7 +276,7 @@ namespace ProgramatorII
             if (!Directory.Exists(Settings.dataPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing directory for save data (dataPath)", 3);
+                tr.AddTestStatus("Missing directory for save data (dataPath)", raport.ErrorProgress);
             }
             else
             {
@@ -288,7 +288,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.dataConfPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in dataPath (telsariaconf.xml)", 3);
+                tr.AddTestStatus("Missing file in dataPath (telsariaconf.xml)", raport.ErrorProgress);
             }
             else
             {
@@ -299,7 +299,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.dataConfCodePath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in dataPath (telsariaconfcode.bin)", 3);
+                tr.AddTestStatus("Missing file in dataPath (telsariaconfcode.bin)", raport.ErrorProgress);
             }
             else
             {
@@ -310,7 +310,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.dataUserPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in dataPath (progvzuser.xml)", 3);
+                tr.AddTestStatus("Missing file in dataPath (progvzuser.xml)", raport.ErrorProgress);
             }
             else
             {
@@ -321,7 +321,7 @@ namespace ProgramatorII
             if (!File.Exists(Settings.dataBugPath))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing file in dataPath (progvzbugs.xml)", 3);
+                tr.AddTestStatus("Missing file in dataPath (progvzbugs.xml)", raport.ErrorProgress);
             }
             else
             {
@@ -340,7 +340,7 @@ namespace ProgramatorII
                 if (nodeReleaseConf == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing releaseConf in dataConfPath", 3);
+                    tr.AddTestStatus("Missing releaseConf in dataConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -352,7 +352,7 @@ namespace ProgramatorII
                 if (nodeVersionConf == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing versionConf in dataConfPath", 3);
+                    tr.AddTestStatus("Missing versionConf in dataConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -364,7 +364,7 @@ namespace ProgramatorII
                 if (nodeMinVersionApp == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing minVersionApp in dataConfPath", 3);
+                    tr.AddTestStatus("Missing minVersionApp in dataConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -376,7 +376,7 @@ namespace ProgramatorII
                 if (nodeAvailableLanguages == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing language in dataConfPath", 3);
+                    tr.AddTestStatus("Missing language in dataConfPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -389,7 +389,7 @@ namespace ProgramatorII
                 // the branch above.
                 tr.ChangeTestCount(4);
                 tr.ChangeWrongTestCount(4);
-                tr.AddTestStatus("(4x ERROR) Missing file telsariaconf.xml for check", 3);
+                tr.AddTestStatus("(4x ERROR) Missing file telsariaconf.xml for check", raport.ErrorProgress);
             }
 
             // Test existence of nodes - open file progvzuser.xml
@@ -404,7 +404,7 @@ namespace ProgramatorII
                 if (nodeSelectedLanguage == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing selectedLanguage in dataUserPath", 3);
+                    tr.AddTestStatus("Missing selectedLanguage in dataUserPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -416,7 +416,7 @@ namespace ProgramatorII
                 if (nodeLastLicenseFile == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing lastLicenseFile in dataUserPath", 3);
+                    tr.AddTestStatus("Missing lastLicenseFile in dataUserPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -429,7 +429,7 @@ namespace ProgramatorII
                 // checks above.
                 tr.ChangeTestCount(2);
                 tr.ChangeWrongTestCount(2);
-                tr.AddTestStatus("(2x ERROR) Missing file progvzuser.xml for check", 3);
+                tr.AddTestStatus("(2x ERROR) Missing file progvzuser.xml for check", raport.ErrorProgress);
             }
 
             // Test existence of nodes - open file progvzbugs.xml
@@ -444,7 +444,7 @@ namespace ProgramatorII
                 if (nodeBugs == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing LastChange in dataBugPath", 3);
+                    tr.AddTestStatus("Missing LastChange in dataBugPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -456,7 +456,7 @@ namespace ProgramatorII
                 if (nodeBugsCount == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing Count in dataBugPath", 3);
+                    tr.AddTestStatus("Missing Count in dataBugPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -468,7 +468,7 @@ namespace ProgramatorII
                 if (nodeBugsList == null)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("Missing BugList in dataBugPath", 3);
+                    tr.AddTestStatus("Missing BugList in dataBugPath", raport.ErrorProgress);
                 }
                 else
                 {
@@ -480,7 +480,7 @@ namespace ProgramatorII
                 // Three node checks are counted, matching LastChange, Count and BugList above.
                 tr.ChangeTestCount(3);
                 tr.ChangeWrongTestCount(3);
-                tr.AddTestStatus("(3x ERROR) Missing file progvzbugs.xml for check", 3);
+                tr.AddTestStatus("(3x ERROR) Missing file progvzbugs.xml for check", raport.ErrorProgress);
             }
         }
 
@@ -495,7 +495,7 @@ namespace ProgramatorII
             if (mf.Text != Settings.appName)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Bad application name", 3);
+                tr.AddTestStatus("Bad application name", raport.ErrorProgress);
             }
             else
             {
@@ -509,7 +509,7 @@ namespace ProgramatorII
             if (mf.lbVesion.Text == "version: x.xx")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing version text", 3);
+                tr.AddTestStatus("Missing version text", raport.ErrorProgress);
             }
             else
             {
@@ -522,7 +522,7 @@ namespace ProgramatorII
             if (Settings.lastSelectedLanguage == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing last selected language", 3);
+                tr.AddTestStatus("Missing last selected language", raport.ErrorProgress);
             }
             else
             {
@@ -533,7 +533,7 @@ namespace ProgramatorII
             if (Settings.lastLicensePath == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing last licensePath", 3);
+                tr.AddTestStatus("Missing last licensePath", raport.ErrorProgress);
             }
             else
             {
@@ -544,7 +544,7 @@ namespace ProgramatorII
             if (Settings.versionSw == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing versionSw", 3);
+                tr.AddTestStatus("Missing versionSw", raport.ErrorProgress);
             }
             else
             {
@@ -555,7 +555,7 @@ namespace ProgramatorII
             if (Settings.revisionSw == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing revisionSw", 3);
+                tr.AddTestStatus("Missing revisionSw", raport.ErrorProgress);
             }
             else
             {
@@ -568,7 +568,7 @@ namespace ProgramatorII
             if (Settings.versionMajor == 0)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing versionMajor", 3);
+                tr.AddTestStatus("Missing versionMajor", raport.ErrorProgress);
             }
             else
             {
@@ -579,7 +579,7 @@ namespace ProgramatorII
             if (Settings.versionMinor == 0)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing versionMinor", 3);
+                tr.AddTestStatus("Missing versionMinor", raport.ErrorProgress);
             }
             else
             {
@@ -590,7 +590,7 @@ namespace ProgramatorII
             if (Settings.configurationVersionMajor == 0)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing configurationVersionMajor", 3);
+                tr.AddTestStatus("Missing configurationVersionMajor", raport.ErrorProgress);
             }
             else
             {
@@ -601,7 +601,7 @@ namespace ProgramatorII
             if (Settings.configurationVersionMinor == 0)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Missing configurationVersionMinor", 3);
+                tr.AddTestStatus("Missing configurationVersionMinor", raport.ErrorProgress);
             }
             else
             {
@@ -614,7 +614,7 @@ namespace ProgramatorII
             if (mf.StartPosition != FormStartPosition.CenterScreen)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Program start position is different", 3);
+                tr.AddTestStatus("Program start position is different", raport.ErrorProgress);
             }
             else
             {
@@ -627,7 +627,7 @@ namespace ProgramatorII
             if (mf.AutoSize)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Program can change own size", 3);
+                tr.AddTestStatus("Program can change own size", raport.ErrorProgress);
             }
             else
             {
@@ -638,7 +638,7 @@ namespace ProgramatorII
             if (mf.MaximizeBox)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Program can be maximaze", 3);
+                tr.AddTestStatus("Program can be maximaze", raport.ErrorProgress);
             }
             else
             {
@@ -649,7 +649,7 @@ namespace ProgramatorII
             if (mf.FormBorderStyle != FormBorderStyle.FixedSingle)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("Program has bad border style", 3);
+                tr.AddTestStatus("Program has bad border style", raport.ErrorProgress);
             }
             else
             {
@@ -661,7 +661,7 @@ namespace ProgramatorII
             if (mf.lbAction1.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lbAction1 hasn't assigned text", 3);
+                tr.AddTestStatus("lbAction1 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -672,7 +672,7 @@ namespace ProgramatorII
             if (mf.lbAction2.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lbAction2 hasn't assigned text", 3);
+                tr.AddTestStatus("lbAction2 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -683,7 +683,7 @@ namespace ProgramatorII
             if (mf.lbAction3.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lbAction3 hasn't assigned text", 3);
+                tr.AddTestStatus("lbAction3 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -694,7 +694,7 @@ namespace ProgramatorII
             if (mf.lbAction4.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("lbAction4 hasn't assigned text", 3);
+                tr.AddTestStatus("lbAction4 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -705,7 +705,7 @@ namespace ProgramatorII
             if (mf.btnStartWrite.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnStartWrite hasn't assigned text", 3);
+                tr.AddTestStatus("btnStartWrite hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -718,7 +718,7 @@ namespace ProgramatorII
             if (mf.tbCMain.TabPages[0].Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tbCMain.TabPages[0] hasn't assigned text", 3);
+                tr.AddTestStatus("tbCMain.TabPages[0] hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -729,7 +729,7 @@ namespace ProgramatorII
             if (mf.tbCMain.TabPages[1].Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tbCMain.TabPages[1] hasn't assigned text", 3);
+                tr.AddTestStatus("tbCMain.TabPages[1] hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -740,7 +740,7 @@ namespace ProgramatorII
             if (mf.tbCMain.TabPages[2].Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tbCMain.TabPages[2] hasn't assigned text", 3);
+                tr.AddTestStatus("tbCMain.TabPages[2] hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -751,7 +751,7 @@ namespace ProgramatorII
             if (mf.tbCMain.TabPages[3].Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("tbCMain.TabPages[3] hasn't assigned text", 3);
+                tr.AddTestStatus("tbCMain.TabPages[3] hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -762,7 +762,7 @@ namespace ProgramatorII
             if (mf.btnSerialOpen.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialOpen hasn't assigned text", 3);
+                tr.AddTestStatus("btnSerialOpen hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -773,7 +773,7 @@ namespace ProgramatorII
             if (mf.btnSerialClose.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialClose hasn't assigned text", 3);
+                tr.AddTestStatus("btnSerialClose hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -784,7 +784,7 @@ namespace ProgramatorII
             if (mf.btnSerialConnect.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialConnect hasn't assigned text", 3);
+                tr.AddTestStatus("btnSerialConnect hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -795,7 +795,7 @@ namespace ProgramatorII
             if (mf.btnSerialDisconnect.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialDisconnect hasn't assigned text", 3);
+                tr.AddTestStatus("btnSerialDisconnect hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -808,7 +808,7 @@ namespace ProgramatorII
             if (mf.btnSerialOpen.Enabled == true)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialOpen has bad property Enabled", 3);
+                tr.AddTestStatus("btnSerialOpen has bad property Enabled", raport.ErrorProgress);
             }
             else
             {
@@ -819,7 +819,7 @@ namespace ProgramatorII
             if (mf.btnSerialClose.Enabled == true)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialClose has bad property Enabled", 3);
+                tr.AddTestStatus("btnSerialClose has bad property Enabled", raport.ErrorProgress);
             }
             else
             {
@@ -830,7 +830,7 @@ namespace ProgramatorII
             if (mf.btnSerialConnect.Enabled == true)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialConnect has bad property Enabled", 3);
+                tr.AddTestStatus("btnSerialConnect has bad property Enabled", raport.ErrorProgress);
             }
             else
             {
@@ -841,7 +841,7 @@ namespace ProgramatorII
             if (mf.btnSerialDisconnect.Enabled == true)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("btnSerialDisconnect has bad property Enabled", 3);
+                tr.AddTestStatus("btnSerialDisconnect has bad property Enabled", raport.ErrorProgress);
             }
             else
             {
@@ -855,7 +855,7 @@ namespace ProgramatorII
             if (mf.mMain1.Text.StartsWith("m_") || mf.mMain1.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain1 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain1 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -866,7 +866,7 @@ namespace ProgramatorII
             if (mf.mMain1_1.Text.StartsWith("m_") || mf.mMain1_1.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain1_1 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain1_1 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -877,7 +877,7 @@ namespace ProgramatorII
             if (mf.mMain2.Text.StartsWith("m_") || mf.mMain2.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain2 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -888,7 +888,7 @@ namespace ProgramatorII
             if (mf.mMain2_1.Text.StartsWith("m_") || mf.mMain2_1.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2_1 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain2_1 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -899,7 +899,7 @@ namespace ProgramatorII
             if (mf.mMain2_2.Text.StartsWith("m_") || mf.mMain2_2.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2_2 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain2_2 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -910,7 +910,7 @@ namespace ProgramatorII
             if (mf.mMain2_3.Text.StartsWith("m_") || mf.mMain2_3.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2_3 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain2_3 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -921,7 +921,7 @@ namespace ProgramatorII
             if (mf.mMain3.Text.StartsWith("m_") || mf.mMain3.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -932,7 +932,7 @@ namespace ProgramatorII
             if (mf.mMain3_1.Text.StartsWith("m_") || mf.mMain3_1.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3_1 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -943,7 +943,7 @@ namespace ProgramatorII
             if (mf.mMain3_1_1.Text.StartsWith("m_") || mf.mMain3_1_1.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1_1 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3_1_1 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -954,7 +954,7 @@ namespace ProgramatorII
             if (mf.mMain3_1_2.Text.StartsWith("m_") || mf.mMain3_1_2.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1_2 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3_1_2 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -965,7 +965,7 @@ namespace ProgramatorII
             if (mf.mMain3_1_3.Text.StartsWith("m_") || mf.mMain3_1_3.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1_3 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3_1_3 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -976,7 +976,7 @@ namespace ProgramatorII
             if (mf.mMain3_1_4.Text.StartsWith("m_") || mf.mMain3_1_4.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1_4 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3_1_4 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -987,7 +987,7 @@ namespace ProgramatorII
             if (mf.mMain3_1_5.Text.StartsWith("m_") || mf.mMain3_1_5.Text == "")
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1_5 hasn't assigned text", 3);
+                tr.AddTestStatus("mMain3_1_5 hasn't assigned text", raport.ErrorProgress);
             }
             else
             {
@@ -1001,7 +1001,7 @@ namespace ProgramatorII
             if (!mf.mMain1.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain1 isn't enabled", 3);
+                tr.AddTestStatus("mMain1 isn't enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1012,7 +1012,7 @@ namespace ProgramatorII
             if (!mf.mMain1_1.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain1_1 isn't enabled", 3);
+                tr.AddTestStatus("mMain1_1 isn't enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1023,7 +1023,7 @@ namespace ProgramatorII
             if (!mf.mMain2.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2 isn't enabled", 3);
+                tr.AddTestStatus("mMain2 isn't enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1034,7 +1034,7 @@ namespace ProgramatorII
             if (!mf.mMain2_1.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2_1 isn't enabled", 3);
+                tr.AddTestStatus("mMain2_1 isn't enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1047,7 +1047,7 @@ namespace ProgramatorII
             if (mf.mMain2_2.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2_2 is enabled", 3);
+                tr.AddTestStatus("mMain2_2 is enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1059,7 +1059,7 @@ namespace ProgramatorII
             if (mf.mMain2_3.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2_3 is enabled", 3);
+                tr.AddTestStatus("mMain2_3 is enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1070,7 +1070,7 @@ namespace ProgramatorII
             if (!mf.mMain3.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3 isn't enabled", 3);
+                tr.AddTestStatus("mMain3 isn't enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1081,7 +1081,7 @@ namespace ProgramatorII
             if (!mf.mMain3_1.Enabled)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3_1 isn't enabled", 3);
+                tr.AddTestStatus("mMain3_1 isn't enabled", raport.ErrorProgress);
             }
             else
             {
@@ -1097,7 +1097,7 @@ namespace ProgramatorII
                 if (mf.mMain3_1_1.Enabled == true)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_1 is enabled for availableCzech = false", 3);
+                    tr.AddTestStatus("mMain3_1_1 is enabled for availableCzech = false", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1110,7 +1110,7 @@ namespace ProgramatorII
                 if (!mf.mMain3_1_1.Enabled)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_1 isn't enabled for availableCzech = true", 3);
+                    tr.AddTestStatus("mMain3_1_1 isn't enabled for availableCzech = true", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1125,7 +1125,7 @@ namespace ProgramatorII
                 if (mf.mMain3_1_2.Enabled == true)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_2 is enabled for availableEnglish = false", 3);
+                    tr.AddTestStatus("mMain3_1_2 is enabled for availableEnglish = false", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1138,7 +1138,7 @@ namespace ProgramatorII
                 if (!mf.mMain3_1_2.Enabled)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_2 isn't enabled for availableEnglish = true", 3);
+                    tr.AddTestStatus("mMain3_1_2 isn't enabled for availableEnglish = true", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1153,7 +1153,7 @@ namespace ProgramatorII
                 if (mf.mMain3_1_3.Enabled == true)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_3 is enabled for availablePolish = false", 3);
+                    tr.AddTestStatus("mMain3_1_3 is enabled for availablePolish = false", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1166,7 +1166,7 @@ namespace ProgramatorII
                 if (!mf.mMain3_1_3.Enabled)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_3 isn't enabled for availablePolish = true", 3);
+                    tr.AddTestStatus("mMain3_1_3 isn't enabled for availablePolish = true", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1181,7 +1181,7 @@ namespace ProgramatorII
                 if (mf.mMain3_1_4.Enabled == true)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_4 is enabled for availableGerman = false", 3);
+                    tr.AddTestStatus("mMain3_1_4 is enabled for availableGerman = false", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1194,7 +1194,7 @@ namespace ProgramatorII
                 if (!mf.mMain3_1_4.Enabled)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_4 isn't enabled for availableGerman = true", 3);
+                    tr.AddTestStatus("mMain3_1_4 isn't enabled for availableGerman = true", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1209,7 +1209,7 @@ namespace ProgramatorII
                 if (mf.mMain3_1_5.Enabled == true)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_5 is enabled for availableHungarian = false", 3);
+                    tr.AddTestStatus("mMain3_1_5 is enabled for availableHungarian = false", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1222,7 +1222,7 @@ namespace ProgramatorII
                 if (!mf.mMain3_1_5.Enabled)
                 {
                     tr.IncreaseWrongTestCount();
-                    tr.AddTestStatus("mMain3_1_5 isn't enabled for availableHungarian = true", 3);
+                    tr.AddTestStatus("mMain3_1_5 isn't enabled for availableHungarian = true", raport.ErrorProgress);
                 }
                 else
                 {
@@ -1237,7 +1237,7 @@ namespace ProgramatorII
             if (!mf.mMain1.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain1 isn't visible", 3);
+                tr.AddTestStatus("mMain1 isn't visible", raport.ErrorProgress);
             }
             else
             {
@@ -1248,7 +1248,7 @@ namespace ProgramatorII
             if (!mf.mMain2.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain2 isn't visible", 3);
+                tr.AddTestStatus("mMain2 isn't visible", raport.ErrorProgress);
             }
             else
             {
@@ -1259,7 +1259,7 @@ namespace ProgramatorII
             if (!mf.mMain3.Visible)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus("mMain3 isn't visible", 3);
+                tr.AddTestStatus("mMain3 isn't visible", raport.ErrorProgress);
             }
             else
             {
@@ -1286,7 +1286,7 @@ namespace ProgramatorII
             if ((!mf.LoadConfiguration(xdoc)) || (!mf.CheckHashCode(xdoc, @"D:\SVN_VP06\projects\PodpurneNastroje\ProgramatorII\ProgramatorII\ProgramatorII\bin\Debug\NecessaryTestFiles\testovaciKonfigurace\korektni\progvziiconfcode.bin")))
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Correct conf file and hash file, but was returned false", 3);
+                tr.AddTestStatus(@"Correct conf file and hash file, but was returned false", raport.ErrorProgress);
             }
             else
             {
@@ -1310,7 +1310,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Bad hash code but program return true", 3);
+                tr.AddTestStatus(@"Bad hash code but program return true", raport.ErrorProgress);
             }
 
             xdoc = new XmlDocument();
@@ -1326,7 +1326,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Missing correct node in xml file but program return true", 3);
+                tr.AddTestStatus(@"Missing correct node in xml file but program return true", raport.ErrorProgress);
             }
 
             xdoc = new XmlDocument();
@@ -1343,7 +1343,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Older release date than conf file in install folder but program return true", 3);
+                tr.AddTestStatus(@"Older release date than conf file in install folder but program return true", raport.ErrorProgress);
             }
 
             xdoc = new XmlDocument();
@@ -1359,7 +1359,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Bigger con file version but program return true", 3);
+                tr.AddTestStatus(@"Bigger con file version but program return true", raport.ErrorProgress);
             }
 
             xdoc = new XmlDocument();
@@ -1374,7 +1374,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Bigger con file subversion but program return true", 3);
+                tr.AddTestStatus(@"Bigger con file subversion but program return true", raport.ErrorProgress);
             }
 
             xdoc = new XmlDocument();
@@ -1390,7 +1390,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Bigger minimum app version but program return true", 3);
+                tr.AddTestStatus(@"Bigger minimum app version but program return true", raport.ErrorProgress);
             }
 
             xdoc = new XmlDocument();
@@ -1405,7 +1405,7 @@ namespace ProgramatorII
             else
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"Bigger minimum app subversion but program return true", 3);
+                tr.AddTestStatus(@"Bigger minimum app subversion but program return true", raport.ErrorProgress);
             }
         }
 
@@ -1420,7 +1420,7 @@ namespace ProgramatorII
             if (stop > start)
             {
                 tr.IncreaseWrongTestCount();
-                tr.AddTestStatus(@"In buglist is new bug!", 3);
+                tr.AddTestStatus(@"In buglist is new bug!", raport.ErrorProgress);
             }
             else
             {
