@@ -280,7 +280,7 @@ namespace ProgramatorII
                     //Version of Test report class
                     textWritter.WriteStartElement("VersionTestClass");
                     // Lets a reader of the XML tell which layout of this class produced the file.
-                    textWritter.WriteString(versionTestClass.ToString());
+                    textWritter.WriteString(versionTestClass);
                     textWritter.WriteEndElement();
                         
                 //End of load---------------------------------------------------
